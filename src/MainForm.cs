@@ -7,7 +7,7 @@ using System.Drawing.Text;
 using RenveTia.Models;
 using RenveTia.Common;
 using RenveTia.Controls;
-using RenveTia.Common.Enums;
+using static RenveTia.Common.Enums;
 using System.IO.Ports;
 using System.Management;
 using Amazon.Runtime.Internal;

@@ -1,6 +1,6 @@
 using Amazon.Runtime.Internal;
 using RenveTia.Common;
-using RenveTia.Common.Enums;
+using static RenveTia.Common.Enums;
 using RenveTia.Controls;
 using RenveTia.Models;
 using System;

@@ -1,7 +1,6 @@
 using RenveTia.Common;
-using RenveTia.Common.Enums;
+using static RenveTia.Common.Enums;
 using RenveTia.Controls;
-using RenveTia.DevCode;
 using RenveTia.Models;
 using System;
 using System.Diagnostics;
@@ -141,7 +140,7 @@ namespace RenveTia
         {
             try
             {
-                var isInternetConnected = Utilities.CheckForInternetConnection(7000);
+                var isInternetConnected = Utilities.CheckForInternetConnection(7000, AwsHelper.InternetCheckUrl);
                 if (isOnDemandCheck && !isInternetConnected)
                 {
                     MessageBox.Show($"A problem occured while connecting to the Contoso Labs server to receive application updates.{Environment.NewLine}{Environment.NewLine}Please check your internet connection and try again.", "Connection Error", MessageBoxButtons.OK);

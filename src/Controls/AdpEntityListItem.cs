@@ -1,5 +1,5 @@
 using RenveTia.Common;
-using RenveTia.Common.Enums;
+using static RenveTia.Common.Enums;
 using RenveTia.Models;
 using RenveTia.Properties;
 using System;

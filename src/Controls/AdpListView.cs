@@ -1,6 +1,6 @@
 using Amazon.Runtime.Internal.Transform;
 using RenveTia.Common;
-using RenveTia.Common.Enums;
+using static RenveTia.Common.Enums;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.Eventing.Reader;

@@ -1,9 +1,5 @@
 using RenveTia.Common;
-using RenveTia.Forms.LiveReadings;
-using RenveTia.Forms.Reports;
-using RenveTia.Forms.Settings;
 using RenveTia.Models;
-using RenveTia.Service;
 using System;
 using System.Collections.Generic;
 using System.Data;

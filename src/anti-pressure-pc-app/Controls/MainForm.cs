@@ -6,20 +6,16 @@ using System.Management;
 using System.Windows.Forms;
 using RenveTia.Common;
 using System.ComponentModel.DataAnnotations;
-using RenveTia.Common.Enums;
 using System.ComponentModel;
 using System.IO;
 using System.Net.Http;
 using Amazon;
-using RenveTia.S3_File_Management;
-using RenveTia.Common.Datatables;
 using RenveTia.Controls;
 using Amazon.S3.Model;
 using Amazon.S3;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
 using System.IO.Compression;
-using RenveTia.ChannelZeroing;
 using RenveTia.Models;
 
 namespace RenveTia

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace RenveTia.Controls
+{
+    public class TalredexDropdownList : ComboBox
+    {
+    }
+}

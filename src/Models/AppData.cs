@@ -1,0 +1,7 @@
+namespace RenveTia.Models
+{
+    public class AppData
+    {
+        public string UserDataFilePath { get; set; }
+    }
+}
