@@ -46,6 +46,7 @@ namespace RenveTia
         private const int SetupWizardTextboxExpandedHeight = 231;
         private static readonly Point SetupWizardTextboxDefaultLocation = new Point(115, 175);
         private static readonly Point SetupWizardTextboxShiftedLocation = new Point(115, 195);
+        private const int ChildPanelTopMargin = 22;
 
         private static readonly string AppVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString(3);
 
@@ -165,7 +166,7 @@ namespace RenveTia
         }
 
         /// <summary>
-        /// Centers the child panel (or the list view holding it) horizontally in the area of the parent panel.
+        /// Centers the child panel (or the list view holding it) horizontally at the top of the area of the parent panel.
         /// When resizeToFit is set, a child wider than widthRatio of that area is narrowed to it.
         /// </summary>
         private void CenterAndResizePanelInParentPanel(Panel parentPanel, Control childPanel, bool resizeToFit = true, double widthRatio = 1d)
@@ -189,7 +190,8 @@ namespace RenveTia
 
             if (target.Dock == DockStyle.None)
             {
-                target.Left = Math.Max(0, (areaWidth - target.Width) / 2);
+                var scrollPosition = (target.Parent as ScrollableControl)?.AutoScrollPosition ?? Point.Empty;
+                target.Location = new Point(Math.Max(0, (areaWidth - target.Width) / 2) + scrollPosition.X, ChildPanelTopMargin + scrollPosition.Y);
             }
         }
 

@@ -51,19 +51,17 @@ namespace RenveTia
             int index = 0;
 
             lvRecordingResults.Clear();
-            lvRecordingResults.Columns.Add(string.Empty);
             lvRecordingResults.Columns.Add("Bullet Event");
             lvRecordingResults.Columns.Add("Peak Pressure (psi)");
 
-            lvRecordingResults.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
             foreach (ColumnHeader c in lvRecordingResults.Columns)
             {
                 c.TextAlign = HorizontalAlignment.Center;
                 c.AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
-                c.Width += 8;
+                c.Width += 28;
             }
 
-            lvRecordingResults.Width = (lvRecordingResults.Columns[0].Width + lvRecordingResults.Columns[1].Width + lvRecordingResults.Columns[2].Width) - 36;
+            lvRecordingResults.Width = lvRecordingResults.Columns[0].Width + lvRecordingResults.Columns[1].Width;
 
             // One row per shown curve: 1a, 2a, ... or 1a, 1b, 2a, ... in dual channel
             foreach (ZedGraph.CurveItem curve in zgSerialDataGraph.GraphPane.CurveList)
@@ -73,17 +71,11 @@ namespace RenveTia
                     var label = Utilities.GetEventDescription(dualChannel, index, true, out bool _, true);
                     double peakPressure = GetPeakYDataPointUpToN(curve).Pair.Y;
 
-                    lvRecordingResults.Items.Add(new ListViewItem(new[] {
-                        string.Empty,
-                        label,
-                        string.Format("{0:N0}", peakPressure)
-                    }));
+                    lvRecordingResults.Items.Add(new ListViewItem(new[] { label, string.Format("{0:N0}", peakPressure) }));
 
                     index++;
                 }
             }
-
-            lvRecordingResults.Columns.RemoveAt(0);
         }
     }
 }

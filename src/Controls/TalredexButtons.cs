@@ -38,7 +38,7 @@ namespace RenveTia.Controls
                 1, ButtonBorderStyle.Solid, _BorderColor, 1, ButtonBorderStyle.Solid, _BorderColor, 1,
                 ButtonBorderStyle.Solid);
             var textFormatFlags = TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter;
-            TextRenderer.DrawText(pevent.Graphics, Text, Font, new Point(Width + 3, Height / 2), ForeColor,
+            TextRenderer.DrawText(pevent.Graphics, Text, Font, ClientRectangle, ForeColor,
                 textFormatFlags);
         }
 
@@ -103,7 +103,7 @@ namespace RenveTia.Controls
                 1, ButtonBorderStyle.Solid, _BorderColor, 1, ButtonBorderStyle.Solid, _BorderColor, 1,
                 ButtonBorderStyle.Solid);
             var textFormatFlags = TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter;
-            TextRenderer.DrawText(pevent.Graphics, Text, Font, new Point(Width + 3, Height / 2), ForeColor,
+            TextRenderer.DrawText(pevent.Graphics, Text, Font, ClientRectangle, ForeColor,
                 textFormatFlags);
         }
 

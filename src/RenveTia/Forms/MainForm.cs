@@ -665,7 +665,7 @@ namespace RenveTia
                             {
                                 //NOTE: Channel A Zero Status
                                 _aZeroStatus = false;
-                                if (byte.TryParse(strRead.Substring(strIndex + 8, 1), out byte leftResult) && leftResult < 2)
+                                if (byte.TryParse(strRead.Substring(strIndex + Constants.ZeroStatusPrefix.Length, 1), out byte leftResult) && leftResult < 2)
                                 {
                                     _aZeroStatus = Convert.ToBoolean(leftResult);
                                     this.pnlChAStatusColor.BackColor = _aZeroStatus ? Constants.ZeroStatus_Good : Constants.ZeroStatus_Bad;
@@ -677,7 +677,7 @@ namespace RenveTia
 
                                 //NOTE: Channel B Zero Status
                                 _bZeroStatus = false;
-                                if (byte.TryParse(strRead.Substring(strIndex + 10, 1), out byte rightResult) && rightResult < 2)
+                                if (byte.TryParse(strRead.Substring(strIndex + Constants.ZeroStatusPrefix.Length + 2, 1), out byte rightResult) && rightResult < 2)
                                 {
                                     _bZeroStatus = Convert.ToBoolean(rightResult);
                                     this.pnlChBStatusColor.BackColor = _bZeroStatus ? Constants.ZeroStatus_Good : Constants.ZeroStatus_Bad;

@@ -461,7 +461,7 @@ namespace RenveTia
                 switch (_lastDeviceConnected)
                 {
                     case "Recoil-IQ Gen 1":
-                        eventDescription = Utilities.GetEventDescription(DualChannel, EventCount, false, out CurrentlyChannel2);
+                        eventDescription = Utilities.GetEventDescription(DualChannel, EventCount, false, out CurrentlyChannel2, true);
                         break;
                     case "Bullet-IQ Gen 1":
                         eventDescription = Utilities.GetEventDescription(DualChannel, EventCount, false, out CurrentlyChannel2, false);
@@ -496,7 +496,7 @@ namespace RenveTia
         {
             try
             {
-                var eventDescription = Utilities.GetEventDescription(dualChannel, intCurveIndex, true, out CurrentlyChannel2);
+                var eventDescription = Utilities.GetEventDescription(dualChannel, intCurveIndex, true, out CurrentlyChannel2, true);
 
                 SetSerialDataGraphXYMinMax();
 
