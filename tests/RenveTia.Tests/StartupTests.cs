@@ -5,8 +5,6 @@ namespace RenveTia.Tests
 {
     public class StartupTests
     {
-        public const string SavedUser = "{\"FirstName\":\"Ann\",\"LastName\":\"Lee\",\"Email\":\"ann@example.com\",\"UserName\":\"ann@example.com\",\"UserDataFilePath\":\"$FILE\",\"LightTheme\":true,"
-            + "\"Recordings\":[],\"Firearms\":[],\"Bullets\":[]}";
 
         [Fact]
         public void FirstRunOpensSettingsWithTheOtherPagesDisabled()
@@ -26,7 +24,7 @@ namespace RenveTia.Tests
         {
             using (var app = new AppDriver())
             {
-                app.LinkUserFile(SavedUser);
+                app.LinkUserFile(TestData.User());
                 app.Start();
 
                 Assert.True(app.Find<Panel>("pnlRecordings").Visible);
