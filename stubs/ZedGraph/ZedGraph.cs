@@ -50,7 +50,8 @@ namespace ZedGraph
         public Color FontColor { get; set; } = Color.Black;
         public StringAlignment StringAlignment { get; set; } = StringAlignment.Center;
 
-        internal Font GetFont() => new Font(Family, Size, GraphicsUnit.Point);
+        /// <summary>The font at the graphics' resolution (libgdiplus draws point sizes at 96 dpi whatever the bitmap's)</summary>
+        internal Font GetFont(Graphics g) => new Font(Family, Size * g.DpiY / 72f, GraphicsUnit.Pixel);
     }
 
     public class TextLabel
@@ -251,7 +252,7 @@ namespace ZedGraph
             Border.Draw(g, new RectangleF(rect.X, rect.Y, rect.Width - 1, rect.Height - 1), scale);
 
             float top = rect.Y + pad;
-            using (var font = Title.FontSpec.GetFont())
+            using (var font = Title.FontSpec.GetFont(g))
             using (var brush = new SolidBrush(Title.FontSpec.FontColor))
             {
                 var format = new StringFormat { Alignment = Title.FontSpec.StringAlignment };
@@ -261,10 +262,10 @@ namespace ZedGraph
             }
             top = DrawLegend(g, rect.X + pad, top, rect.Width - 2 * pad, scale) + pad;
 
-            using (var yFont = YAxis.Scale.FontSpec.GetFont())
-            using (var yTitleFont = YAxis.Title.FontSpec.GetFont())
-            using (var xFont = XAxis.Scale.FontSpec.GetFont())
-            using (var xTitleFont = XAxis.Title.FontSpec.GetFont())
+            using (var yFont = YAxis.Scale.FontSpec.GetFont(g))
+            using (var yTitleFont = YAxis.Title.FontSpec.GetFont(g))
+            using (var xFont = XAxis.Scale.FontSpec.GetFont(g))
+            using (var xTitleFont = XAxis.Title.FontSpec.GetFont(g))
             {
                 float labelWidth = 0;
                 foreach (var v in YAxis.Scale.MajorTics()) labelWidth = Math.Max(labelWidth, g.MeasureString(Format(v), yFont).Width);
@@ -283,7 +284,7 @@ namespace ZedGraph
         private float DrawLegend(Graphics g, float x, float y, float width, float scale)
         {
             if (CurveList.Count == 0) return y;
-            using (var font = Legend.FontSpec.GetFont())
+            using (var font = Legend.FontSpec.GetFont(g))
             using (var brush = new SolidBrush(Legend.FontSpec.FontColor))
             {
                 float lineHeight = font.GetHeight(g) + 4 * scale, swatch = 24 * scale, cx = x + 4 * scale, cy = y + 2 * scale;
