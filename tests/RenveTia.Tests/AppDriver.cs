@@ -48,16 +48,20 @@ namespace RenveTia.Tests
             _dialogTimer.Start();
         }
 
-        public AppDriver Start()
+        /// <summary>Starts the program, after linking the given user data file as an earlier run leaves it</summary>
+        public AppDriver Start(string linkedUserJson = null)
         {
+            if (linkedUserJson != null)
+            {
+                LinkUserFile(linkedUserJson);
+            }
             Form = new MainForm();
             Form.Show();
             Pump();
             return this;
         }
 
-        /// <summary>Writes an app-data file linking the given user data file, as an earlier run leaves it</summary>
-        public void LinkUserFile(string json)
+        private void LinkUserFile(string json)
         {
             Directory.CreateDirectory(AppDataDir);
             File.WriteAllText(UserFile, json.Replace("$FILE", UserFile.Replace("\\", "\\\\")));

@@ -9,10 +9,8 @@ namespace RenveTia.Tests
         [Fact]
         public void DotsButtonHidesAndShowsTheLeftNavigation()
         {
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User()))
             {
-                app.LinkUserFile(TestData.User());
-                app.Start();
 
                 app.Click("btnToggleLeftNav");
                 Assert.False(app.Find<Panel>("pnlMainLeft").Visible);

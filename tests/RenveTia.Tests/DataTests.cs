@@ -41,8 +41,7 @@ namespace RenveTia.Tests
             using (var app = new AppDriver())
             {
                 var recoilData = TestData.RecoilRecording.Replace("\"RecordingData\"", "\"RecoilData\"");
-                app.LinkUserFile(TestData.User(TestData.Firearm, TestData.Bullet, recoilData).Replace("\"Bullets\"", "\"Ammo\""));
-                app.Start();
+                app.Start(TestData.User(TestData.Firearm, TestData.Bullet, recoilData).Replace("\"Bullets\"", "\"Ammo\""));
 
                 Assert.Equal("Hornady", DataFileHelper.GetUserData(app.UserFile).Bullets.Single().Brand);
                 app.Click("btnLeftNav_Bullets");
@@ -64,10 +63,9 @@ namespace RenveTia.Tests
         {
             using (var app = new AppDriver())
             {
-                app.LinkUserFile(TestData.User());
                 var brokenFile = Path.Combine(app.Home, "broken.apdr");
                 File.WriteAllText(brokenFile, "{ not json");
-                app.Start();
+                app.Start(TestData.User());
                 app.Click("btnLeftNav_Settings");
 
                 app.DialogHandlers.Enqueue(dialog => AppDriver.ChooseFile(dialog, brokenFile));

@@ -17,10 +17,8 @@ namespace RenveTia.Tests
         [Fact]
         public void FirearmsAreAddedWithAttachmentsEditedAndDeleted()
         {
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User()))
             {
-                app.LinkUserFile(TestData.User());
-                app.Start();
                 app.Click("btnLeftNav_Firearms");
                 app.Click(app.Find<TalredexListItemView>("apdlvFirearm_View").SubHeaderLink);
 
@@ -69,10 +67,8 @@ namespace RenveTia.Tests
         [Fact]
         public void BulletsAreAddedWithTheMaterialsModulusEditedAndDeleted()
         {
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User()))
             {
-                app.LinkUserFile(TestData.User());
-                app.Start();
                 app.Click("btnLeftNav_Bullets");
                 app.Click(app.Find<TalredexListItemView>("apdlvBullets_View").SubHeaderLink);
 

@@ -39,10 +39,8 @@ namespace RenveTia.Tests
         public void RecoilIqRecordingShowsAndSavesThePeakForceAndImpulseOfEachShot()
         {
             using (var sensor = new SensorStandIn(41, "--device recoil --peak 120 --shots 2 --every 1"))
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User(TestData.Firearm, TestData.Bullet)))
             {
-                app.LinkUserFile(TestData.User(TestData.Firearm, TestData.Bullet));
-                app.Start();
                 Connect(app, 41);
                 Assert.Equal("Now connected to your Recoil-IQ Gen 1", app.Find<TextBox>("txtRecordingSetupInstructions").Text);
 
@@ -73,10 +71,8 @@ namespace RenveTia.Tests
         public void BulletIqZeroMessageSetsTheChannelStatuses()
         {
             using (var sensor = new SensorStandIn(42, "--device bullet --zero-a 1 --zero-b 0"))
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User(TestData.Firearm, TestData.Bullet)))
             {
-                app.LinkUserFile(TestData.User(TestData.Firearm, TestData.Bullet));
-                app.Start();
 
                 Connect(app, 42);
 
@@ -92,10 +88,8 @@ namespace RenveTia.Tests
         public void BulletIqRefusesAFirearmMissingARequiredValue()
         {
             using (var sensor = new SensorStandIn(43, "--device bullet"))
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User(TestData.FirearmWithoutGageFactor, TestData.Bullet)))
             {
-                app.LinkUserFile(TestData.User(TestData.FirearmWithoutGageFactor, TestData.Bullet));
-                app.Start();
                 Connect(app, 43);
                 Assert.Equal(Constants.ZeroStatus_Good, app.Find<Panel>("pnlChBStatusColor").BackColor);
 
@@ -115,10 +109,8 @@ namespace RenveTia.Tests
         public void DisconnectFromDeviceReturnsToNotConnected()
         {
             using (var sensor = new SensorStandIn(44, "--device recoil"))
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User(TestData.Firearm, TestData.Bullet)))
             {
-                app.LinkUserFile(TestData.User(TestData.Firearm, TestData.Bullet));
-                app.Start();
                 Connect(app, 44);
                 var button = app.Find<Button>("btnClearSerialConnections");
                 app.WaitFor(() => button.Text == "Disconnect From Device");
@@ -134,10 +126,8 @@ namespace RenveTia.Tests
         [Fact]
         public void SavedRecordingsAreViewedExportedAndDeleted()
         {
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User(recordings: TestData.RecoilRecording + "," + TestData.BulletRecording)))
             {
-                app.LinkUserFile(TestData.User(recordings: TestData.RecoilRecording + "," + TestData.BulletRecording));
-                app.Start();
                 var pane = app.Find<ZedGraphControl>("zgSerialDataGraph").GraphPane;
                 Assert.Equal(2, Items(app).Length);
 

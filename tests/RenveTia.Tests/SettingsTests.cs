@@ -54,10 +54,8 @@ namespace RenveTia.Tests
         [Fact]
         public void LeavingSettingsWithUnsavedChangesAsksToSave()
         {
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User()))
             {
-                app.LinkUserFile(TestData.User());
-                app.Start();
                 app.Click("btnLeftNav_Settings");
                 app.Type("txtSettings_FirstName", "Bea");
 
@@ -73,10 +71,8 @@ namespace RenveTia.Tests
         [Fact]
         public void ThemeToggleRecoloursTheWindowAndIsSaved()
         {
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User()))
             {
-                app.LinkUserFile(TestData.User());
-                app.Start();
                 Assert.Equal(Constants.LightPanelBackgroundColor.ToArgb(), app.Form.BackColor.ToArgb());
                 app.Click("btnLeftNav_Settings");
 
@@ -98,11 +94,10 @@ namespace RenveTia.Tests
         {
             using (var app = new AppDriver())
             {
-                app.LinkUserFile(TestData.User());
                 var otherFile = Path.Combine(app.Home, "other.apdr");
                 File.WriteAllText(otherFile, TestData.User().Replace("\"Ann\"", "\"Bob\"").Replace("$FILE", otherFile));
                 var movedFile = Path.Combine(app.Home, "moved.apdr");
-                app.Start();
+                app.Start(TestData.User());
                 app.Click("btnLeftNav_Settings");
 
                 app.DialogHandlers.Enqueue(dialog => AppDriver.ChooseFile(dialog, movedFile));
@@ -124,10 +119,8 @@ namespace RenveTia.Tests
         [Fact]
         public void RemoveUserDataDeletesTheFileAfterYesAndDisablesThePages()
         {
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User()))
             {
-                app.LinkUserFile(TestData.User());
-                app.Start();
                 app.Click("btnLeftNav_Settings");
 
                 app.Answers.Enqueue(DialogResult.No);

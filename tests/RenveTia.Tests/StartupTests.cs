@@ -22,10 +22,8 @@ namespace RenveTia.Tests
         [Fact]
         public void LaterRunLoadsTheLinkedDataFileAndShowsRecordings()
         {
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User()))
             {
-                app.LinkUserFile(TestData.User());
-                app.Start();
 
                 Assert.True(app.Find<Panel>("pnlRecordings").Visible);
                 Assert.False(app.Find<Panel>("pnlSettings").Visible);

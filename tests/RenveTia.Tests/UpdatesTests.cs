@@ -51,8 +51,7 @@ namespace RenveTia.Tests
             using (var app = new AppDriver())
             using (new UpdatesStandIn(Path.Combine(app.Home, "updates"), "2.5.0"))
             {
-                app.LinkUserFile(TestData.User());
-                app.Start();
+                app.Start(TestData.User());
                 app.Click("btnLeftNav_Settings");
 
                 app.Answers.Enqueue(DialogResult.No);
@@ -66,10 +65,8 @@ namespace RenveTia.Tests
         [Fact]
         public void CheckForUpdatesReportsUpToDateOrTheConnectionError()
         {
-            using (var app = new AppDriver())
+            using (var app = new AppDriver().Start(TestData.User()))
             {
-                app.LinkUserFile(TestData.User());
-                app.Start();
                 app.Click("btnLeftNav_Settings");
 
                 app.Click("lblCheckNowForUpdates");
