@@ -78,7 +78,7 @@ namespace RenveTia.Tests
         }
 
         [Fact]
-        public void OldRecoilIqFolderIsMovedAtStart()
+        public void OldRecoilIqFolderIsMovedAndLastYearsLogsRemovedAtStart()
         {
             using (var app = new AppDriver())
             {
@@ -87,12 +87,18 @@ namespace RenveTia.Tests
                 File.WriteAllText(app.UserFile, TestData.User().Replace("$FILE", app.UserFile));
                 File.WriteAllText(Path.Combine(oldDir, "RecoilIQ_AppData.apdr"), "{\"UserDataFilePath\":\"" + app.UserFile + "\"}");
                 File.WriteAllText(Path.Combine(oldDir, "EventLog_1-2026.log"), "{}");
+                var lastYearsLog = Path.Combine(app.AppDataDir, "EventLog_12-2025.log");
+                Directory.CreateDirectory(app.AppDataDir);
+                File.WriteAllText(lastYearsLog, "{}");
+                File.SetCreationTime(lastYearsLog, DateTime.Now.AddYears(-1));
+                File.SetLastWriteTime(lastYearsLog, DateTime.Now.AddYears(-1));
 
                 app.Start();
 
                 Assert.False(Directory.Exists(oldDir));
                 Assert.True(File.Exists(Path.Combine(app.AppDataDir, "EventLog_1-2026.log")));
                 Assert.True(File.Exists(Path.Combine(app.AppDataDir, "RenveTia_AppData.apdr")));
+                Assert.False(File.Exists(lastYearsLog));
                 Assert.True(app.Find<Panel>("pnlRecordings").Visible);
             }
         }
