@@ -119,7 +119,7 @@ namespace ZedGraph
     {
         public TextLabel Label { get; } = new TextLabel();
         public IPointList Points { get; set; }
-        public Color Color { get; set; }
+        internal Color Color { get; set; }
         public Line Line { get; } = new Line();
     }
 
@@ -138,12 +138,11 @@ namespace ZedGraph
     public class Scale
     {
         private double _min, _max = 1;
+        private bool _minAuto = true, _maxAuto = true;
 
         /// <summary>A set Min or Max stays as it is; AxisChange ranges the others from the data</summary>
-        public double Min { get => _min; set { _min = value; MinAuto = false; } }
-        public double Max { get => _max; set { _max = value; MaxAuto = false; } }
-        public bool MinAuto { get; set; } = true;
-        public bool MaxAuto { get; set; } = true;
+        public double Min { get => _min; set { _min = value; _minAuto = false; } }
+        public double Max { get => _max; set { _max = value; _maxAuto = false; } }
         public bool MajorStepAuto { get; set; } = true;
         public bool MinorStepAuto { get; set; } = true;
         public FontSpec FontSpec { get; } = new FontSpec();
@@ -151,12 +150,12 @@ namespace ZedGraph
 
         internal void Range(double dataMin, double dataMax)
         {
-            double min = MinAuto ? dataMin : _min, max = MaxAuto ? dataMax : _max;
+            double min = _minAuto ? dataMin : _min, max = _maxAuto ? dataMax : _max;
             if (max <= min) max = min + 1;
             double raw = (max - min) / 8, magnitude = Math.Pow(10, Math.Floor(Math.Log10(raw))), norm = raw / magnitude;
             MajorStep = (norm <= 1 ? 1 : norm <= 2 ? 2 : norm <= 5 ? 5 : 10) * magnitude;
-            if (MinAuto) _min = Math.Floor(min / MajorStep) * MajorStep;
-            if (MaxAuto) _max = Math.Ceiling(max / MajorStep) * MajorStep;
+            if (_minAuto) _min = Math.Floor(min / MajorStep) * MajorStep;
+            if (_maxAuto) _max = Math.Ceiling(max / MajorStep) * MajorStep;
             if (_max <= _min) _max = _min + MajorStep;
         }
 
@@ -244,7 +243,7 @@ namespace ZedGraph
             return bmp;
         }
 
-        public void Draw(Graphics g, RectangleF rect)
+        internal void Draw(Graphics g, RectangleF rect)
         {
             float scale = g.DpiX / 96f, pad = 8 * scale;
             g.SmoothingMode = SmoothingMode.AntiAlias;
