@@ -68,6 +68,33 @@ namespace RenveTia.Tests
         }
 
         [Fact]
+        public void SingleChannelBulletIqRecordingSavesTheChannelACurvesItShows()
+        {
+            using (var sensor = new SensorStandIn(45, "--device bullet --peak 600 --peak-b 300 --shots 2 --every 1"))
+            using (var app = new AppDriver().Start(TestData.User(TestData.Firearm, TestData.Bullet)))
+            {
+                Connect(app, 45);
+                app.Click(NextButton(app));
+                app.Click("tgRecordingSetupDualChannel");
+                Assert.True(app.Find<Toggle>("tgRecordingSetupDualChannel").IsToggledRight);
+                app.Click(NextButton(app));
+
+                var pane = app.Find<ZedGraphControl>("zgSerialDataGraph").GraphPane;
+                app.WaitFor(() => pane.CurveList.Count == 2 && pane.CurveList[1].Points.Count == 250);
+                Assert.Equal(new[] { "Bullet Event 1a", "Bullet Event 2a" }, CurveLabels(pane));
+
+                app.Click("btnFinishRecording");
+                // channel A: gauge signal 600 (channel B sends 300, left out in single channel)
+                var shown = new[] { "1a 63,423", "2a 63,423" };
+                Assert.Equal(shown, Results(app));
+
+                app.Click("btnSaveRecording");
+                var saved = DataFileHelper.GetUserData(app.UserFile).Recordings.Single().RecordingData;
+                Assert.Equal(shown, saved.Select((curve, i) => $"{i + 1}a {curve.Y.Max():N0}"));
+            }
+        }
+
+        [Fact]
         public void BulletIqZeroMessageSetsTheChannelStatuses()
         {
             using (var sensor = new SensorStandIn(42, "--device bullet --zero-a 1 --zero-b 0"))

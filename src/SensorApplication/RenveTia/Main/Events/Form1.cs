@@ -282,16 +282,19 @@ namespace RenveTia
 
                         SensorDataPointList.Add(new PointPair(XScroll, sensorValue));
 
-                        // Store temporary curve data for saving on observation etc:
-                        if (XCount > 0)
+                        // Store temporary curve data for saving on observation etc (not the channel B half that AddNewGraphCurve skips on a single channel bullet event):
+                        if (_lastDeviceConnected != "Bullet-IQ Gen 1" || DualChannel || EventCount % 2 == 1)
                         {
-                            TempGraphCurve.X[XCount] = XScroll;
-                            TempGraphCurve.Y[XCount] = sensorValue;
-                        }
-                        else
-                        {
-                            TempGraphCurve.X[0] = XScroll;
-                            TempGraphCurve.Y[0] = sensorValue;
+                            if (XCount > 0)
+                            {
+                                TempGraphCurve.X[XCount] = XScroll;
+                                TempGraphCurve.Y[XCount] = sensorValue;
+                            }
+                            else
+                            {
+                                TempGraphCurve.X[0] = XScroll;
+                                TempGraphCurve.Y[0] = sensorValue;
+                            }
                         }
 
                         XCount++;
