@@ -20,7 +20,7 @@ sed -i -e "s|key=\"UpdatesServiceUrl\" value=\"[^\"]*\"|key=\"UpdatesServiceUrl\
 
 python3 -m http.server "$port" --bind 127.0.0.1 --directory "$root/stubs/updates" > "$workdir/updates.log" 2>&1 &
 pids+=($!)
-(cd "$workdir" && exec python3 "$root/stubs/sensor/sensor.py" "$@" <&0) &
+(cd "$workdir" && exec python3 "$root/stubs/sensor/sensor.py" "$@") <&0 &
 pids+=($!)
 
 cd "$workdir"
