@@ -37,13 +37,19 @@ namespace RenveTia.Controls
         }
 
         /// <summary>
-        /// Position of the switch. Setting it does not raise ToggleChanged: only the user's flip does.
+        /// Position of the switch. A change raises ToggleChanged, whether the user flips it or the program sets it.
         /// </summary>
         [Browsable(true)]
         public bool ToggledRight
         {
             get => _toggledRight;
-            set { _toggledRight = value; Invalidate(); }
+            set
+            {
+                if (_toggledRight == value) return;
+                _toggledRight = value;
+                Invalidate();
+                ToggleChanged?.Invoke(this, EventArgs.Empty);
+            }
         }
 
         [Browsable(false)]
@@ -56,12 +62,12 @@ namespace RenveTia.Controls
         public bool IsDarkTheme
         {
             get => _isDarkTheme;
-            set { _isDarkTheme = value; Invalidate(); }
+            set { _isDarkTheme = value; BackColor = value ? Constants.DarkPanelBackgroundColor : Constants.LightPanelBackgroundColor; Invalidate(); }
         }
 
         [Browsable(true)]
         [Category("Action")]
-        [Description("Invoked when the user flips the toggle")]
+        [Description("Invoked when the toggle's position changes")]
         public event EventHandler ToggleChanged;
 
         public Toggle()
@@ -76,7 +82,6 @@ namespace RenveTia.Controls
         {
             base.OnClick(e);
             ToggledRight = !ToggledRight;
-            ToggleChanged?.Invoke(this, e);
         }
 
         public override Size GetPreferredSize(Size proposedSize)

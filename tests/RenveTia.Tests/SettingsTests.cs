@@ -83,9 +83,15 @@ namespace RenveTia.Tests
                 Assert.Equal(Constants.DarkSetupWizardBackgroundColor.ToArgb(), app.Find<Panel>("pnlRecordings_Setup").BackColor.ToArgb());
                 Assert.Equal(Constants.DarkGraphBackgroundColor.ToArgb(), app.Find<ZedGraph.ZedGraphControl>("zgSerialDataGraph").GraphPane.Fill.Color.ToArgb());
                 Assert.Equal(Constants.DarkPanelBackgroundColor.ToArgb(), app.Find<Controls.TalredexListItemView>("apdlvFirearm_View").ParentPanel.BackColor.ToArgb());
+                Assert.Equal(Constants.DarkPanelBackgroundColor.ToArgb(), app.Find<Controls.Toggle>("tgSettings_CheckForUpdates").BackColor.ToArgb());
 
                 app.Click("btnUpdateSettings");
                 Assert.False(DataFileHelper.GetUserData(app.UserFile).LightTheme);
+
+                // Remove User Data sets the switch back to Light: the window follows it
+                app.Click("btnRemoveUserData");
+                Assert.True(app.Find<Controls.Toggle>("tgSettings_ThemeLight").IsToggledLeft);
+                Assert.Equal(Constants.LightPanelBackgroundColor.ToArgb(), app.Form.BackColor.ToArgb());
             }
         }
 
