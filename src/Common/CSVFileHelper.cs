@@ -77,7 +77,7 @@ namespace RenveTia.Common
 
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        string csvPath = Path.Combine(saveFileDialog.SelectedPath, string.Format("{0:HH_mm_yyyy_MM_dd}_{1}.csv", DateTime.Now, recording.FirearmDescription.Replace(' ', '_')));
+                        string csvPath = Path.Combine(saveFileDialog.SelectedPath, string.Format("{0:HH_mm_yyyy_MM_dd}_{1}.csv", DateTime.Now, string.Join("_", recording.FirearmDescription.Replace(' ', '_').Split(Path.GetInvalidFileNameChars()))));
                         List<string> newExportFiles = new List<string>();
                         File.WriteAllText(csvPath, sb.ToString());
                         newExportFiles.Add(csvPath);

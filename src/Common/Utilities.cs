@@ -48,7 +48,7 @@ namespace RenveTia.Common
                 {
                     return false;
                 }
-                if (split[1].Length < 2)
+                if (split.Last().Length < 2)
                 {
                     return false;
                 }

@@ -11,6 +11,9 @@ namespace RenveTia.Controls
         [DllImport("Gdi32.dll", EntryPoint = "CreateRoundRectRgn")]
         private static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nheightRect, int nweightRect);
 
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         private int _borderRadius = 3;
 
         [Browsable(true)]
@@ -24,7 +27,11 @@ namespace RenveTia.Controls
         {
             base.OnResize(e);
 
-            Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Width, Height, BorderRadius, BorderRadius));
+            var oldRegion = Region;
+            IntPtr roundRectRgn = CreateRoundRectRgn(0, 0, Width, Height, BorderRadius, BorderRadius);
+            Region = Region.FromHrgn(roundRectRgn);
+            DeleteObject(roundRectRgn);
+            oldRegion?.Dispose();
         }
     }
 }

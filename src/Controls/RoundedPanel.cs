@@ -19,6 +19,9 @@ namespace RenveTia.Controls
                 int nweightRect
             );
 
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         private int _borderRadius = 3;
         private Color _borderColor = Color.FromArgb(188, 189, 192);
         private int _borderSize = 1;
@@ -51,9 +54,13 @@ namespace RenveTia.Controls
 
         protected override void OnResize(EventArgs e)
         {
-            base.OnCreateControl();
+            base.OnResize(e);
 
-            Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Width, Height, BorderRadius, BorderRadius));
+            var oldRegion = Region;
+            IntPtr roundRectRgn = CreateRoundRectRgn(0, 0, Width, Height, BorderRadius, BorderRadius);
+            Region = Region.FromHrgn(roundRectRgn);
+            DeleteObject(roundRectRgn);
+            oldRegion?.Dispose();
         }
 
         protected override void OnPaint(PaintEventArgs e)

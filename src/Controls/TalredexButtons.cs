@@ -32,7 +32,8 @@ namespace RenveTia.Controls
         protected override void OnPaint(PaintEventArgs pevent)
         {
             base.OnPaint(pevent);
-            pevent.Graphics.FillRectangle(new SolidBrush(CurrentBackColor), 0, 0, Width, Height);
+            using (var backBrush = new SolidBrush(CurrentBackColor))
+                pevent.Graphics.FillRectangle(backBrush, 0, 0, Width, Height);
             ControlPaint.DrawBorder(pevent.Graphics, ClientRectangle, _BorderColor, 1, ButtonBorderStyle.Solid,
                 _BorderColor,
                 1, ButtonBorderStyle.Solid, _BorderColor, 1, ButtonBorderStyle.Solid, _BorderColor, 1,
@@ -97,7 +98,8 @@ namespace RenveTia.Controls
         protected override void OnPaint(PaintEventArgs pevent)
         {
             base.OnPaint(pevent);
-            pevent.Graphics.FillRectangle(new SolidBrush(CurrentBackColor), 0, 0, Width, Height);
+            using (var backBrush = new SolidBrush(CurrentBackColor))
+                pevent.Graphics.FillRectangle(backBrush, 0, 0, Width, Height);
             ControlPaint.DrawBorder(pevent.Graphics, ClientRectangle, _BorderColor, 1, ButtonBorderStyle.Solid,
                 _BorderColor,
                 1, ButtonBorderStyle.Solid, _BorderColor, 1, ButtonBorderStyle.Solid, _BorderColor, 1,

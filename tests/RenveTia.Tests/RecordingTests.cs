@@ -153,7 +153,8 @@ namespace RenveTia.Tests
         [Fact]
         public void SavedRecordingsAreViewedExportedAndDeleted()
         {
-            using (var app = new AppDriver().Start(TestData.User(recordings: TestData.RecoilRecording + "," + TestData.BulletRecording)))
+            var recoilRecording = TestData.RecoilRecording.Replace("700 - Remington", "AR-15 5.56/.223 - Colt");
+            using (var app = new AppDriver().Start(TestData.User(recordings: recoilRecording + "," + TestData.BulletRecording)))
             {
                 var pane = app.Find<ZedGraphControl>("zgSerialDataGraph").GraphPane;
                 Assert.Equal(2, Items(app).Length);
@@ -173,7 +174,9 @@ namespace RenveTia.Tests
                     dialog.DialogResult = DialogResult.OK;
                 });
                 app.Click("btnExportAsCSV");
-                using (var zip = ZipFile.OpenRead(Directory.GetFiles(app.Home, "*.zip").Single()))
+                var zipFile = Directory.GetFiles(app.Home, "*.zip").Single();
+                Assert.EndsWith("_AR-15_5.56_.223_-_Colt.zip", zipFile);
+                using (var zip = ZipFile.OpenRead(zipFile))
                 {
                     Assert.Equal(new[] { ".bmp", ".csv" }, zip.Entries.Select(e => Path.GetExtension(e.Name)).OrderBy(e => e));
                     using (var csv = new StreamReader(zip.Entries.Single(e => e.Name.EndsWith(".csv")).Open()))
