@@ -88,6 +88,7 @@ namespace RenveTia
                     if(item?.Id == id)
                     {
                         tbl.Controls.Remove(item);
+                        BeginInvoke(new Action(item.Dispose)); // after the item's own delete click has returned
                         break;
                     }
                 }
@@ -304,7 +305,9 @@ namespace RenveTia
         {
             try
             {
+                var oldItems = apdlvRecording_View.TableLayout.Controls.Cast<Control>().ToList();
                 apdlvRecording_View.TableLayout.Controls.Clear();
+                oldItems.ForEach(item => item.Dispose());
 
                 if(UserData?.Recordings != null)
                 {
@@ -344,7 +347,9 @@ namespace RenveTia
         {
             try
             {
+                var oldItems = apdlvFirearm_View.TableLayout.Controls.Cast<Control>().ToList();
                 apdlvFirearm_View.TableLayout.Controls.Clear();
+                oldItems.ForEach(item => item.Dispose());
 
                 if(UserData?.Firearms != null)
                 {
@@ -382,7 +387,9 @@ namespace RenveTia
         {
             try
             {
+                var oldItems = apdlvBullets_View.TableLayout.Controls.Cast<Control>().ToList();
                 apdlvBullets_View.TableLayout.Controls.Clear();
+                oldItems.ForEach(item => item.Dispose());
 
                 if(UserData?.Bullets != null)
                 {

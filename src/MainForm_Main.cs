@@ -58,9 +58,10 @@ namespace RenveTia
 
         private string PortName = Constants.Empty;
         private SerialPort DesignatedSerialPort;
+        private string _serialDataPartial = string.Empty;
         private string _lastDeviceConnected = Constants.TalredexDevices.None;
         private List<string> _portsAfterConnection;
-        private System.Threading.Timer _portCheckTimer;
+        private System.Windows.Forms.Timer _portCheckTimer;
         private bool _aZeroStatus;
         private bool _bZeroStatus;
         private bool _showZeroCheckFailMessage;

@@ -115,6 +115,7 @@ namespace RenveTia
 
                 CenterAndResizePanelInParentPanel(CurrentParentPanel, CurrentChildPanel, false, 1d);
 
+                apdlvFirearm_View.AddNewClick -= AddNewFirearm_SubLinkClicked;
                 apdlvFirearm_View.AddNewClick += AddNewFirearm_SubLinkClicked;
                 apdlvFirearm_View.Visible = true;
 
@@ -313,6 +314,7 @@ namespace RenveTia
                               Message = "Error in btnAddFirearm_Click ---> " + ex.Message,
                               StackTrace = ex.StackTrace
                           });
+                MessageBox.Show("An error occured while saving your firearm." + Environment.NewLine + "Please try again.", "Error", MessageBoxButtons.OK);
             }
             finally
             {
@@ -487,6 +489,7 @@ namespace RenveTia
 
                 CenterAndResizePanelInParentPanel(CurrentParentPanel, CurrentChildPanel, false, 1d);
 
+                apdlvBullets_View.AddNewClick -= AddNewBullets_SubLinkClicked;
                 apdlvBullets_View.AddNewClick += AddNewBullets_SubLinkClicked;
                 apdlvBullets_View.Visible = true;
 
@@ -688,6 +691,7 @@ namespace RenveTia
                               Message = "ERROR in btnAddBullet_Click ---> " + ex.Message,
                               StackTrace = ex.StackTrace
                           });
+                MessageBox.Show("An error occured while saving your bullet." + Environment.NewLine + "Please try again.", "Error", MessageBoxButtons.OK);
             }
         }
         private void ClearAddBulletForm()

@@ -7,7 +7,8 @@ under Mono opens "COM<n>" (it needs the pty shim of stubs/win32 preloaded). It s
     every half second while the port is open;
   - as Bullet-IQ it then sends its zero status, TalredexZero-<A>-<B> (1 good, 0 bad);
   - each shot then sends the program's samples per event, comma-separated: a triangular pulse
-    (Recoil-IQ: force in lbs; Bullet-IQ: the raw gauge signal, channel A then channel B).
+    (Recoil-IQ: force in lbs; Bullet-IQ: the raw gauge signal, channel A then channel B); with --split, in two
+    parts 0.3 s apart, cut inside the peak value, as a serial line may deliver them.
 While connected and the port is open it sends a line end when idle for 50 ms: the sensor's idle output, which
 also keeps Mono's SerialPort.ReadExisting from waiting (it waits for data when none is buffered, where .NET
 returns at once, and the program reads every 100 ms on its UI thread).
@@ -72,7 +73,13 @@ class Sensor:
         values = pulse(self.args.samples, self.args.peak)
         if self.args.device == 'bullet':
             values += pulse(self.args.samples, self.args.peak_b)
-        self.send(''.join(format(v, '.6g') + ',' for v in values))
+        text = ''.join(format(v, '.6g') + ',' for v in values)
+        if self.args.split:
+            cut = text.index(',%s,' % format(self.args.peak, '.6g')) + 2
+            self.send(text[:cut])
+            time.sleep(0.3)
+            text = text[cut:]
+        self.send(text)
         self.shots_sent += 1
         print('shot %d sent' % self.shots_sent, flush=True)
 
@@ -138,6 +145,7 @@ def main():
     parser.add_argument('--peak-b', type=float, default=400.0, help='Bullet-IQ channel B peak gauge signal')
     parser.add_argument('--shots', type=int, default=0, help='unattended: number of shots')
     parser.add_argument('--every', type=float, default=1.0, help='unattended: seconds between shots')
+    parser.add_argument('--split', action='store_true', help='send each shot in two parts, cut inside its peak value')
     args = parser.parse_args()
     if args.peak is None:
         args.peak = 120.0 if args.device == 'recoil' else 500.0

@@ -38,7 +38,8 @@ namespace RenveTia.Tests
         [Fact]
         public void RecoilIqRecordingShowsAndSavesThePeakForceAndImpulseOfEachShot()
         {
-            using (var sensor = new SensorStandIn(41, "--device recoil --peak 120 --shots 2 --every 1"))
+            // each shot arrives in two parts, cut inside its peak value
+            using (var sensor = new SensorStandIn(41, "--device recoil --peak 120 --shots 2 --every 1 --split"))
             using (var app = new AppDriver().Start(TestData.User(TestData.Firearm, TestData.Bullet)))
             {
                 Connect(app, 41);
@@ -133,14 +134,38 @@ namespace RenveTia.Tests
         }
 
         [Fact]
+        public void AnotherComNumberChosenWhileConnectedIsConnected()
+        {
+            using (var recoil = new SensorStandIn(46, "--device recoil"))
+            using (var bullet = new SensorStandIn(47, "--device bullet"))
+            using (var app = new AppDriver().Start(TestData.User(TestData.Firearm, TestData.Bullet)))
+            {
+                Connect(app, 46);
+                Assert.Equal("Now connected to your Recoil-IQ Gen 1", app.Find<TextBox>("txtRecordingSetupInstructions").Text);
+
+                Connect(app, 47);
+                Assert.Equal("Now connected to your Bullet-IQ Gen 1", app.Find<TextBox>("txtRecordingSetupInstructions").Text);
+            }
+        }
+
+        [Fact]
         public void DisconnectFromDeviceReturnsToNotConnected()
         {
             using (var sensor = new SensorStandIn(44, "--device recoil"))
             using (var app = new AppDriver().Start(TestData.User(TestData.Firearm, TestData.Bullet)))
             {
-                Connect(app, 44);
+                // the connection monitor sets the button: from the form's own thread only
                 var button = app.Find<Button>("btnClearSerialConnections");
-                app.WaitFor(() => button.Text == "Disconnect From Device");
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    Connect(app, 44);
+                    app.WaitFor(() => button.Text == "Disconnect From Device");
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
 
                 app.Click(button);
 
@@ -166,7 +191,7 @@ namespace RenveTia.Tests
 
                 app.Click(Items(app).Single(i => i.Id == 1).Controls.Find("btnEdit", true).Single());
                 Assert.Equal(new[] { "Recoil Event 1a", "Recoil Event 2a" }, CurveLabels(pane));
-                Assert.Equal(new[] { "1 100 0.035", "2 80 0.028" }, Results(app));
+                Assert.Equal(new[] { "1 100 0.040", "2 80 0.032" }, Results(app));
 
                 app.DialogHandlers.Enqueue(dialog =>
                 {
@@ -187,6 +212,10 @@ namespace RenveTia.Tests
                     }
                 }
                 app.Click("btnDiscardBackRecording");
+
+                // the recordings list was shown three times: + Add New still opens the wizard once
+                var addNewClick = (System.Delegate)AppDriver.Get(app.Find<TalredexListItemView>("apdlvRecording_View"), "AddNewClick");
+                Assert.Single(addNewClick.GetInvocationList());
 
                 app.Click(Items(app).Single(i => i.Id == 1).Controls.Find("btnDelete", true).Single());
                 Assert.Equal(2, DataFileHelper.GetUserData(app.UserFile).Recordings.Single().Id);

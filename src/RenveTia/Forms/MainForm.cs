@@ -83,7 +83,7 @@ namespace RenveTia
                             if (!IsSerialPortOverride())
                             {
                                 //Try to manually connect to the correct port.
-                                await EstablishSerialConnectionWithSpecificPort(ddlSerialDevice?.SelectedItem.ToString(), new CancellationTokenSource(TimeSpan.FromSeconds(SerialConnectTimeOutPeriod)).Token);
+                                await EstablishSerialConnectionWithSpecificPort(ddlSerialDevice?.SelectedItem?.ToString(), new CancellationTokenSource(TimeSpan.FromSeconds(SerialConnectTimeOutPeriod)).Token);
                             }
                             else
                             {
@@ -95,7 +95,8 @@ namespace RenveTia
                         {
                             if (IsSerialPortOverride() && this.PortName != $"COM{nudSerialDeviceOverride.Value}")
                             {
-                                await EstablishSerialConnectionWithSpecificPort(ddlSerialDevice?.SelectedItem.ToString(), new CancellationTokenSource(TimeSpan.FromSeconds(SerialConnectTimeOutPeriod)).Token);
+                                DisposeSerial(); //NOTE: A port is only checked for a device while none is designated
+                                await EstablishSerialConnectionWithSpecificPort($"COM{nudSerialDeviceOverride.Value}", new CancellationTokenSource(TimeSpan.FromSeconds(SerialConnectTimeOutPeriod)).Token);
                             }
                             else
                             {
@@ -137,11 +138,12 @@ namespace RenveTia
                                 btnCloseRecordingSetupWizard.PerformClick();
                             }
 
-                            MessageBox.Show(new Form { TopMost = true },
-                            "Zero Status Check Failed." + Environment.NewLine + "Press the reset button on your TALREDEX Sensor to establish a new zero value. Lastly, reconnect by starting a new recording.",
-                            "Zero Status Check Failed!",
-                            MessageBoxButtons.OK,
-                            MessageBoxIcon.Warning);
+                            using (var owner = new Form { TopMost = true })
+                                MessageBox.Show(owner,
+                                "Zero Status Check Failed." + Environment.NewLine + "Press the reset button on your TALREDEX Sensor to establish a new zero value. Lastly, reconnect by starting a new recording.",
+                                "Zero Status Check Failed!",
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Warning);
                             return;
                         }
 
@@ -322,7 +324,7 @@ namespace RenveTia
                             default:
                                 DualChannel = false;
                                 CurrentDeviceMaxDatapointsPerEvent = MaxDatapointsPerRecoilV1Event;
-                                CurrentDeviceSampleDeltaT = BulletIqV1SampleDeltaT;
+                                CurrentDeviceSampleDeltaT = RecoilIqV1SampleDeltaT;
                                 CurrentDeviceSampleDeltaTDecimalCount = 5;
                                 lblDeltaT.Text = "Delta T(s):";
                                 this.SetupSerialDataGraphStyles(Holster.Gen1_Recoil_IQ);
@@ -446,7 +448,9 @@ namespace RenveTia
         /// </summary>
         private void Begin_SerialConnectionMonitor()
         {
-            _portCheckTimer = new System.Threading.Timer(CheckPortList, null, 0, 1000);
+            _portCheckTimer = new System.Windows.Forms.Timer { Interval = 1000 };
+            _portCheckTimer.Tick += (sender, e) => CheckPortList(null);
+            _portCheckTimer.Start();
         }
 
         /// <summary>
@@ -484,11 +488,12 @@ namespace RenveTia
                     DisposeSerial();
                     this.btnNextStepRecordingSetupWizard.Enabled = false;
 
-                    MessageBox.Show(new Form { TopMost = true },
-                        "Connection lost to your TALREDEX Sensor." + Environment.NewLine + "If you're actively recording, finish and save your recording. Lastly, press the reset button on your TALREDEX Sensor and reconnect by starting a new recording.",
-                        "Connection Lost!",
-                        MessageBoxButtons.OK,
-                        MessageBoxIcon.Warning);
+                    using (var owner = new Form { TopMost = true })
+                        MessageBox.Show(owner,
+                            "Connection lost to your TALREDEX Sensor." + Environment.NewLine + "If you're actively recording, finish and save your recording. Lastly, press the reset button on your TALREDEX Sensor and reconnect by starting a new recording.",
+                            "Connection Lost!",
+                            MessageBoxButtons.OK,
+                            MessageBoxIcon.Warning);
 
                     SetupSerialDeviceOptions(newPortList);
                 }
@@ -510,16 +515,18 @@ namespace RenveTia
 
             try
             {
-                ManagementObjectSearcher ManOjectSearcher = new ManagementObjectSearcher("root\\cimv2", "SELECT * FROM Win32_PnPEntity WHERE ClassGuid=\"{4d36e978-e325-11ce-bfc1-08002be10318}\"");
-
-                foreach (var device in ManOjectSearcher.Get())
+                using (ManagementObjectSearcher ManOjectSearcher = new ManagementObjectSearcher("root\\cimv2", "SELECT * FROM Win32_PnPEntity WHERE ClassGuid=\"{4d36e978-e325-11ce-bfc1-08002be10318}\""))
+                using (ManagementObjectCollection devices = ManOjectSearcher.Get())
                 {
-                    var deviceName = device["Caption"].ToString();
-                    var findResult = deviceName.IndexOf("(COM");
-                    if (findResult > -1) //> -1 if found, -1 if not found
+                    foreach (var device in devices)
                     {
-                        var desc = deviceName.Substring(findResult+1, deviceName.Length - findResult - 2); //-2 because there's a close parenthesis at the end.
-                        serialPorts.Add(desc);
+                        var deviceName = device["Caption"].ToString();
+                        var findResult = deviceName.IndexOf("(COM");
+                        if (findResult > -1) //> -1 if found, -1 if not found
+                        {
+                            var desc = deviceName.Substring(findResult+1, deviceName.Length - findResult - 2); //-2 because there's a close parenthesis at the end.
+                            serialPorts.Add(desc);
+                        }
                     }
                 }
             }

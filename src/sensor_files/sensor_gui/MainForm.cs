@@ -168,7 +168,7 @@ namespace RenveTia
             if (box != null)
             {
                 Brush textBrush = new SolidBrush(textColor);
-                var borderPen = new Pen(new SolidBrush(borderColor));
+                var borderPen = new Pen(borderColor);
 
                 SizeF strSize = g.MeasureString(box.Text, box.Font);
                 var rect = new Rectangle(box.ClientRectangle.X,
@@ -185,6 +185,9 @@ namespace RenveTia
                 g.DrawLine(borderPen, new Point(rect.X, rect.Y + rect.Height), new Point(rect.X + rect.Width, rect.Y + rect.Height));
                 g.DrawLine(borderPen, new Point(rect.X, rect.Y), new Point(rect.X + box.Padding.Left, rect.Y));
                 g.DrawLine(borderPen, new Point(rect.X + box.Padding.Left + (int)strSize.Width, rect.Y), new Point(rect.X + rect.Width, rect.Y));
+
+                textBrush.Dispose();
+                borderPen.Dispose();
             }
         }
 
@@ -202,7 +205,8 @@ namespace RenveTia
         {
             try
             {
-                e.Graphics.FillRectangle(new SolidBrush(tgSettings_ThemeLight.IsToggledLeft ? Constants.LightResultsBackgroundColor : Color.White), e.Bounds);
+                using (var headerBrush = new SolidBrush(tgSettings_ThemeLight.IsToggledLeft ? Constants.LightResultsBackgroundColor : Color.White))
+                    e.Graphics.FillRectangle(headerBrush, e.Bounds);
 
                 e.DrawText();
             }
@@ -285,6 +289,7 @@ namespace RenveTia
                 CenterAndResizePanelInParentPanel(CurrentParentPanel, CurrentChildPanel, false, 1d);
 
                 // Tie the list's add new link to the add recording handler
+                apdlvRecording_View.AddNewClick -= new EventHandler(AddNewRecording_SubLinkClicked);
                 apdlvRecording_View.AddNewClick += new EventHandler(AddNewRecording_SubLinkClicked);
                 apdlvRecording_View.Visible = true;
 
@@ -351,6 +356,7 @@ namespace RenveTia
                 // Resize Panel
                 panel_Resize(pnlRecordings, new EventArgs());
 
+                txtRecordingSetupInstructions.GotFocus -= new EventHandler(txtRecordingSetupInstructions_GotFocus);
                 txtRecordingSetupInstructions.GotFocus += new EventHandler(txtRecordingSetupInstructions_GotFocus);
             }
             catch (Exception ex)
@@ -479,6 +485,7 @@ namespace RenveTia
                     Message = "ERROR in btnSaveRecording_Click ---> " + ex.Message,
                     StackTrace = ex.StackTrace
                 });
+                MessageBox.Show("An error occured while saving your recording." + Environment.NewLine + "Please try again.", "Error", MessageBoxButtons.OK);
             }
         }
 
@@ -640,7 +647,7 @@ namespace RenveTia
             {
                 if (curve.Points.Count > 0)
                 {
-                    int numPoints = curve.Points.Count - 1;
+                    int numPoints = curve.Points.Count;
 
                     double impulse = 0;
                     double peakForce = GetPeakYDataPointUpToN(curve).Pair.Y;
@@ -679,7 +686,7 @@ namespace RenveTia
         {
             List<ZedGraph.PointPair> channel1TruncatedPoints = new List<ZedGraph.PointPair>();
 
-            int numPoints = channel1Curve.Points.Count - 1;
+            int numPoints = channel1Curve.Points.Count;
             double maxX = channel2Closest10Percent.X;
             for (int i = 0; i < numPoints; i++)
             {
@@ -695,7 +702,7 @@ namespace RenveTia
         private static double[] GetYValuesUpToPeak(ZedGraph.CurveItem ci, double peak)
         {
             List<double> y = new List<double>();
-            int numPoints = ci.Points.Count - 1;
+            int numPoints = ci.Points.Count;
 
             for (int i = 0; i < numPoints; i++)
             {
@@ -746,7 +753,7 @@ namespace RenveTia
         {
             ZedGraph.PointPair peak = points[0];
 
-            int numPoints = points.Count - 1;
+            int numPoints = points.Count;
             for (int i = 1; i < numPoints; i++)
             {
                 if (points[i].Y > peak.Y)

@@ -37,6 +37,8 @@ namespace RenveTia
                         return false;
                     }
 
+                    await openTask; // rethrows when the port could not be opened
+
                     // Now check for connection
                     return CheckForConnectRequest(serialDevice);
                 }
@@ -131,6 +133,7 @@ namespace RenveTia
                 this._aZeroStatus = false;
                 this._bZeroStatus = false;
                 this._showZeroCheckFailMessage = false;
+                this._serialDataPartial = string.Empty;
                 this.pnlChAStatusColor.BackColor = Constants.ZeroStatus_Unknown;
                 this.pnlChBStatusColor.BackColor = Constants.ZeroStatus_Unknown;
                 this.btnClearSerialConnections.BackColor = Color.Tomato;
@@ -238,8 +241,9 @@ namespace RenveTia
 
                 try
                 {
-                    var serialDataRaw = DesignatedSerialPort.ReadExisting().Split(',');
-                    var serialData = serialDataRaw.Where(x => double.TryParse(x, out _)).Select(str => double.Parse(str)).ToArray();
+                    var serialDataRaw = (_serialDataPartial + DesignatedSerialPort.ReadExisting()).Split(',', '\n');
+                    _serialDataPartial = serialDataRaw.Last(); // a value not yet fully received is read whole on the next tick
+                    var serialData = serialDataRaw.Take(serialDataRaw.Length - 1).Where(x => double.TryParse(x, out _)).Select(str => double.Parse(str)).ToArray();
 
                     foreach (var datum in serialData)
                     {
