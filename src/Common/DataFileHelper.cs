@@ -143,9 +143,7 @@ namespace RenveTia.Common
                 Directory.CreateDirectory(NewAppDataFileDir);
             }
 
-            var userDataPath = Directory.GetFiles(NewAppDataFileDir, Path.GetFileName(NewAppDataFilePath));
-
-            var appDataFilePath = userDataPath.Length > 0 ? userDataPath[0] : string.Empty;
+            var appDataFilePath = File.Exists(NewAppDataFilePath) ? NewAppDataFilePath : string.Empty;
 
             if (string.IsNullOrEmpty(appDataFilePath))
             {

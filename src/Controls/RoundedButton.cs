@@ -1,19 +1,11 @@
 using System;
 using System.ComponentModel;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using System.Drawing;
 
 namespace RenveTia.Controls
 {
     public class RoundedButton : Button
     {
-        [DllImport("Gdi32.dll", EntryPoint = "CreateRoundRectRgn")]
-        private static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nheightRect, int nweightRect);
-
-        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
-        private static extern bool DeleteObject(IntPtr hObject);
-
         private int _borderRadius = 3;
 
         [Browsable(true)]
@@ -27,11 +19,7 @@ namespace RenveTia.Controls
         {
             base.OnResize(e);
 
-            var oldRegion = Region;
-            IntPtr roundRectRgn = CreateRoundRectRgn(0, 0, Width, Height, BorderRadius, BorderRadius);
-            Region = Region.FromHrgn(roundRectRgn);
-            DeleteObject(roundRectRgn);
-            oldRegion?.Dispose();
+            RoundedPanel.ClipToRoundRect(this, BorderRadius);
         }
     }
 }

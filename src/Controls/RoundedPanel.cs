@@ -56,9 +56,17 @@ namespace RenveTia.Controls
         {
             base.OnResize(e);
 
-            var oldRegion = Region;
-            IntPtr roundRectRgn = CreateRoundRectRgn(0, 0, Width, Height, BorderRadius, BorderRadius);
-            Region = Region.FromHrgn(roundRectRgn);
+            ClipToRoundRect(this, BorderRadius);
+        }
+
+        /// <summary>
+        /// Clips the control to a rounded rectangle of its size, releasing the region it had.
+        /// </summary>
+        internal static void ClipToRoundRect(Control control, int borderRadius)
+        {
+            var oldRegion = control.Region;
+            IntPtr roundRectRgn = CreateRoundRectRgn(0, 0, control.Width, control.Height, borderRadius, borderRadius);
+            control.Region = Region.FromHrgn(roundRectRgn);
             DeleteObject(roundRectRgn);
             oldRegion?.Dispose();
         }
