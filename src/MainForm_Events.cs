@@ -104,6 +104,13 @@ namespace RenveTia
             }
         }
 
+        private static void ClearEntityList(TableLayoutPanel tbl)
+        {
+            var oldItems = tbl.Controls.Cast<Control>().ToList();
+            tbl.Controls.Clear();
+            oldItems.ForEach(item => item.Dispose());
+        }
+
         /// <summary>
         /// USER CONTROL DELEGATE - TalredexEntityListItem.EditEntityClick
         /// </summary>
@@ -305,9 +312,7 @@ namespace RenveTia
         {
             try
             {
-                var oldItems = apdlvRecording_View.TableLayout.Controls.Cast<Control>().ToList();
-                apdlvRecording_View.TableLayout.Controls.Clear();
-                oldItems.ForEach(item => item.Dispose());
+                ClearEntityList(apdlvRecording_View.TableLayout);
 
                 if(UserData?.Recordings != null)
                 {
@@ -347,9 +352,7 @@ namespace RenveTia
         {
             try
             {
-                var oldItems = apdlvFirearm_View.TableLayout.Controls.Cast<Control>().ToList();
-                apdlvFirearm_View.TableLayout.Controls.Clear();
-                oldItems.ForEach(item => item.Dispose());
+                ClearEntityList(apdlvFirearm_View.TableLayout);
 
                 if(UserData?.Firearms != null)
                 {
@@ -387,9 +390,7 @@ namespace RenveTia
         {
             try
             {
-                var oldItems = apdlvBullets_View.TableLayout.Controls.Cast<Control>().ToList();
-                apdlvBullets_View.TableLayout.Controls.Clear();
-                oldItems.ForEach(item => item.Dispose());
+                ClearEntityList(apdlvBullets_View.TableLayout);
 
                 if(UserData?.Bullets != null)
                 {
