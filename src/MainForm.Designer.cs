@@ -3114,7 +3114,7 @@ namespace RenveTia
             TransparencyKey = Color.Magenta;
             FormClosing += MainForm_FormClosing;
             Load += MainForm_Load;
-            Resize += Form1_Resize;
+            Resize += MainForm_Resize;
             pnlMainLeft.ResumeLayout(false);
             pnlRecordings.ResumeLayout(false);
             pnlRecordings.PerformLayout();

@@ -243,7 +243,7 @@ namespace RenveTia
                             btnExportAsCSV.Visible = true;
                             btnSaveRecording.Visible = false;
                             btnDiscardBackRecording.Text = "Back";
-                            GatherAndDisplayRecordingResults(selectedRecording.DeviceType ?? (selectedRecording.DeviceType = "Recoil-IQ Gen 1"), selectedRecording.DualChannel);
+                            GatherAndDisplayRecordingResults(selectedRecording.DeviceType ?? (selectedRecording.DeviceType = Constants.TalredexDevices.RecoilIq_v1), selectedRecording.DualChannel);
                             zgSerialDataGraph.GraphPane.AxisChange();
                             zgSerialDataGraph.Refresh();
 

@@ -35,7 +35,7 @@ namespace RenveTia
         /// </summary>
         private Boolean IsSerialPortOverride()
         {
-            return ddlSerialDevice?.SelectedItem?.ToString() == "- Enter My Own -";
+            return ddlSerialDevice?.SelectedItem?.ToString() == Constants.EnterMyOwn;
         }
 
         /// <summary>

@@ -14,13 +14,7 @@ namespace RenveTia
 {
     public partial class MainForm : Form
     {
-        #region Device Names
-
-        private static class Holster
-        {
-            public const string Gen1_Recoil_IQ = Constants.TalredexDevices.RecoilIq_v1;
-            public const string Gen1_Bullet_IQ = Constants.TalredexDevices.BulletIq_v1;
-        }
+        #region Callbacks And Windows Calls
 
         private delegate void GraphTimerCallBack(object sender, EventArgs e);
 
@@ -214,7 +208,7 @@ namespace RenveTia
             }
         }
 
-        private void Form1_Resize(object sender, EventArgs e)
+        private void MainForm_Resize(object sender, EventArgs e)
         {
             panel_Resize(sender, e);
         }

@@ -71,7 +71,7 @@ namespace RenveTia
                         btnNextStepRecordingSetupWizard.Visible = false;
 
                         //NOTE: Handles serial port automatic connection
-                        if (IsAutoSerialPort() && (DesignatedSerialPort is null || !DesignatedSerialPort.IsOpen || this.PortName == "Empty"))
+                        if (IsAutoSerialPort() && (DesignatedSerialPort is null || !DesignatedSerialPort.IsOpen || this.PortName == Constants.Empty))
                         {
                             btnCloseRecordingSetupWizard.Enabled = false;
                             this.txtRecordingSetupInstructions.DeselectAll();
@@ -104,7 +104,7 @@ namespace RenveTia
                             }
                         }
                         //NOTE: Handles serial port connection with specific port is already being established and automatic
-                        else if (IsAutoSerialPort() && DesignatedSerialPort != null && this.PortName != "Empty" && DesignatedSerialPort.PortName != this.PortName)
+                        else if (IsAutoSerialPort() && DesignatedSerialPort != null && this.PortName != Constants.Empty && DesignatedSerialPort.PortName != this.PortName)
                         {
                             await EstablishSerialConnectionWithSpecificPort(this.PortName, new CancellationTokenSource(TimeSpan.FromSeconds(SerialConnectTimeOutPeriod)).Token);
                         }
@@ -169,13 +169,13 @@ namespace RenveTia
 
                         switch (this._lastDeviceConnected)
                         {
-                            case Holster.Gen1_Recoil_IQ:
+                            case Constants.TalredexDevices.RecoilIq_v1:
                                 this.lblRecordingSetupOr.Visible = true;
                                 this.cbRecordingSetupSkipFirearm.Visible = true;
                                 this.lblRecordingSetupDualChannel.Visible = false;
                                 this.tgRecordingSetupDualChannel.Visible = false;
                                 break;
-                            case Holster.Gen1_Bullet_IQ:
+                            case Constants.TalredexDevices.BulletIq_v1:
                                 this.lblRecordingSetupOr.Visible = false;
                                 this.cbRecordingSetupSkipFirearm.Visible = false;
                                 this.lblRecordingSetupDualChannel.Visible = true;
@@ -284,15 +284,15 @@ namespace RenveTia
 
                         switch (this._lastDeviceConnected)
                         {
-                            case Holster.Gen1_Recoil_IQ:
+                            case Constants.TalredexDevices.RecoilIq_v1:
                                 DualChannel = false;
                                 CurrentDeviceMaxDatapointsPerEvent = MaxDatapointsPerRecoilV1Event;
                                 CurrentDeviceSampleDeltaT = RecoilIqV1SampleDeltaT;
                                 CurrentDeviceSampleDeltaTDecimalCount = 5;
                                 lblDeltaT.Text = "Delta T(s):";
-                                this.SetupSerialDataGraphStyles(Holster.Gen1_Recoil_IQ);
+                                this.SetupSerialDataGraphStyles(Constants.TalredexDevices.RecoilIq_v1);
                                 break;
-                            case Holster.Gen1_Bullet_IQ:
+                            case Constants.TalredexDevices.BulletIq_v1:
                                 if (LastSelectedFirearmIdForRecording == 0 || LastSelectedBulletIdForRecording == 0)
                                 {
                                     MessageBox.Show($"Both a firearm and a bullet profile must be selected to record with your {_lastDeviceConnected}.", "Notice", MessageBoxButtons.OK);
@@ -317,7 +317,7 @@ namespace RenveTia
                                         CurrentDeviceSampleDeltaT = BulletIqV1SampleDeltaT;
                                         CurrentDeviceSampleDeltaTDecimalCount = 3;
                                         lblDeltaT.Text = "Delta T(ms):";
-                                        this.SetupSerialDataGraphStyles(Holster.Gen1_Bullet_IQ);
+                                        this.SetupSerialDataGraphStyles(Constants.TalredexDevices.BulletIq_v1);
                                     }
                                 }
                                 break;
@@ -327,7 +327,7 @@ namespace RenveTia
                                 CurrentDeviceSampleDeltaT = RecoilIqV1SampleDeltaT;
                                 CurrentDeviceSampleDeltaTDecimalCount = 5;
                                 lblDeltaT.Text = "Delta T(s):";
-                                this.SetupSerialDataGraphStyles(Holster.Gen1_Recoil_IQ);
+                                this.SetupSerialDataGraphStyles(Constants.TalredexDevices.RecoilIq_v1);
                                 break;
                         }
 
@@ -391,7 +391,7 @@ namespace RenveTia
         {
             return DesignatedSerialPort != null &&
                    !string.IsNullOrWhiteSpace(this.PortName) &&
-                   this.PortName != "Empty";
+                   this.PortName != Constants.Empty;
         }
 
         private void cbRecordingSetupSkipFirearm_CheckedChanged(object sender, EventArgs e)
@@ -515,8 +515,8 @@ namespace RenveTia
 
             try
             {
-                using (ManagementObjectSearcher ManOjectSearcher = new ManagementObjectSearcher("root\\cimv2", "SELECT * FROM Win32_PnPEntity WHERE ClassGuid=\"{4d36e978-e325-11ce-bfc1-08002be10318}\""))
-                using (ManagementObjectCollection devices = ManOjectSearcher.Get())
+                using (ManagementObjectSearcher objectSearcher = new ManagementObjectSearcher("root\\cimv2", "SELECT * FROM Win32_PnPEntity WHERE ClassGuid=\"{4d36e978-e325-11ce-bfc1-08002be10318}\""))
+                using (ManagementObjectCollection devices = objectSearcher.Get())
                 {
                     foreach (var device in devices)
                     {
@@ -617,7 +617,7 @@ namespace RenveTia
                 //NOTE: Ini because we're looping through sensors on boot until it finds one. Only want to show success message on success.
                 _showZeroCheckFailMessage = false;
 
-                if (PortName == "Empty" || PortName == "NotYet")
+                if (PortName == Constants.Empty || PortName == Constants.NotYet)
                 {
                     string strRead = string.Empty;
 
@@ -639,9 +639,9 @@ namespace RenveTia
                     }
 
                     //NOTE: Recoil LED Indicators, should probably not set Zero colors
-                    if (strRead.Contains("RecoilConnectRequest"))
+                    if (strRead.Contains(Constants.RecoilConnectRequest))
                     {
-                        sp.WriteLine("YouBetchya");
+                        sp.WriteLine(Constants.YouBetchya);
 
                         pnlChAStatusColor.BackColor = Constants.ZeroStatus_Good;
                         pnlChBStatusColor.BackColor = Constants.ZeroStatus_Unknown;
@@ -649,16 +649,16 @@ namespace RenveTia
                         _showZeroCheckFailMessage = false;
                         this.PortName = sp.PortName; //NOTE: only set the portname if it's the target device
                         this.DesignatedSerialPort = sp;
-                        this._lastDeviceConnected = Holster.Gen1_Recoil_IQ;
+                        this._lastDeviceConnected = Constants.TalredexDevices.RecoilIq_v1;
 
                         var evt = new LogEvent { Severity = Enums.LogLevel.Informative.ToString(), Message = $"Found {_lastDeviceConnected} sensor on serial port '{this.PortName}'.", StackTrace = string.Empty };
                         EventLogFileHelper.Log(evt);
 
                         return true;
                     }
-                    else if (strRead.Contains("BulletV1ConnectRequest"))
+                    else if (strRead.Contains(Constants.BulletV1ConnectRequest))
                     {
-                        sp.WriteLine("YouBetchya");
+                        sp.WriteLine(Constants.YouBetchya);
 
                         try
                         {
@@ -667,7 +667,7 @@ namespace RenveTia
                             strRead = sp.ReadExisting();
 
                             //NOTE: Have to reverse it because it'll read multiple (right to left order)
-                            var strIndex = strRead.LastIndexOf("TalredexZero-");
+                            var strIndex = strRead.LastIndexOf(Constants.ZeroStatusPrefix);
                             if (strIndex > -1)
                             {
                                 //NOTE: Channel A Zero Status
@@ -704,7 +704,7 @@ namespace RenveTia
                             _showZeroCheckFailMessage = !_aZeroStatus || !_bZeroStatus;
                             this.PortName = sp.PortName; //NOTE: only set the portname if it's the target device
                             this.DesignatedSerialPort = sp;
-                            this._lastDeviceConnected = Holster.Gen1_Bullet_IQ;
+                            this._lastDeviceConnected = Constants.TalredexDevices.BulletIq_v1;
                         }
                         catch (Exception ex)
                         {
@@ -719,7 +719,7 @@ namespace RenveTia
                     }
                     else
                     {
-                        PortName = "NotYet";
+                        PortName = Constants.NotYet;
 
                         return false;
                     }
@@ -747,7 +747,7 @@ namespace RenveTia
             finally
             {
                 //NOTE: This is to test against after connection to ensure device is still plugged in. If someone unplugs it, it will perform the connection lost routine.
-                if (this.PortName != "Empty" && this.PortName != "NotYet")
+                if (this.PortName != Constants.Empty && this.PortName != Constants.NotYet)
                 {
                     this._portsAfterConnection = GetListOfPluggedInSerialPorts();
                 }

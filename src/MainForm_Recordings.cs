@@ -579,10 +579,10 @@ namespace RenveTia
             {
                 switch (deviceType)
                 {
-                    case "Recoil-IQ Gen 1":
+                    case Constants.TalredexDevices.RecoilIq_v1:
                         GatherAndDisplayRecordingResultsForRecoilIqV1(deviceType);
                         break;
-                    case "Bullet-IQ Gen 1":
+                    case Constants.TalredexDevices.BulletIq_v1:
                         GatherAndDisplayRecordingResultsForBulletIqV1(dualChannel);
                         break;
                     default:
@@ -627,10 +627,10 @@ namespace RenveTia
                 // Pad the header width per device type
                 switch (deviceType)
                 {
-                    case "Recoil-IQ Gen 1":
+                    case Constants.TalredexDevices.RecoilIq_v1:
                         c.Width += 28;
                         break;
-                    case "Bullet-IQ Gen 1":
+                    case Constants.TalredexDevices.BulletIq_v1:
                         c.Width += 8;
                         break;
                     default:

@@ -126,7 +126,7 @@ namespace RenveTia
                     this.DesignatedSerialPort = null;
                 }
 
-                this.PortName = "Empty";
+                this.PortName = Constants.Empty;
                 this._portsAfterConnection = GetListOfPluggedInSerialPorts();
 
                 // Set to empty defaults when disconnected.
@@ -251,10 +251,10 @@ namespace RenveTia
 
                         switch (_lastDeviceConnected)
                         {
-                            case "Recoil-IQ Gen 1":
+                            case Constants.TalredexDevices.RecoilIq_v1:
                                 // No additional calcs yet.
                                 break;
-                            case "Bullet-IQ Gen 1":
+                            case Constants.TalredexDevices.BulletIq_v1:
                                 if (!CurrentlyChannel2)
                                 {
                                     sensorValue = Utilities.GetPii_Calc4(datum, LastSelectedFirearmForRecording.BarrelElasticModulus, Utilities.GetRadius(LastSelectedFirearmForRecording.Channel1BarrelOuterDiameter), Utilities.GetRadius(LastSelectedFirearmForRecording.Channel1BarrelInnerDiameter), LastSelectedBulletForRecording.ElasticModulusOfCartridgeMaterial, LastSelectedBulletForRecording.CartridgeWallThickness, LastSelectedFirearmForRecording.GageFactor);
@@ -287,7 +287,7 @@ namespace RenveTia
                         SensorDataPointList.Add(new PointPair(XScroll, sensorValue));
 
                         // Store temporary curve data for saving on observation etc (not the channel B half that AddNewGraphCurve skips on a single channel bullet event):
-                        if (_lastDeviceConnected != "Bullet-IQ Gen 1" || DualChannel || EventCount % 2 == 1)
+                        if (_lastDeviceConnected != Constants.TalredexDevices.BulletIq_v1 || DualChannel || EventCount % 2 == 1)
                         {
                             if (XCount > 0)
                             {
@@ -362,11 +362,11 @@ namespace RenveTia
                 // Dynamically set the Y axis name based on the switch
                 switch (deviceType)
                 {
-                    case "Recoil-IQ Gen 1":
+                    case Constants.TalredexDevices.RecoilIq_v1:
                         zgSerialDataGraph.GraphPane.YAxis.Title.Text = "Force (pounds)";
                         zgSerialDataGraph.GraphPane.XAxis.Title.Text = "Time (seconds)";
                         break;
-                    case "Bullet-IQ Gen 1":
+                    case Constants.TalredexDevices.BulletIq_v1:
                         zgSerialDataGraph.GraphPane.YAxis.Title.Text = "Pressure (psi)";
                         zgSerialDataGraph.GraphPane.XAxis.Title.Text = "Time (milliseconds)";
                         break;
@@ -457,7 +457,7 @@ namespace RenveTia
                 EventCount += 1;
 
                 // Skip 'adding' an empty graph when it's a single channel bullet device type.
-                if (_lastDeviceConnected == "Bullet-IQ Gen 1" && !DualChannel && EventCount % 2 != 1)
+                if (_lastDeviceConnected == Constants.TalredexDevices.BulletIq_v1 && !DualChannel && EventCount % 2 != 1)
                 {
                     XCount = 0;
                     XScroll = 0;
@@ -467,10 +467,10 @@ namespace RenveTia
                 string eventDescription = string.Empty;
                 switch (_lastDeviceConnected)
                 {
-                    case "Recoil-IQ Gen 1":
+                    case Constants.TalredexDevices.RecoilIq_v1:
                         eventDescription = Utilities.GetEventDescription(DualChannel, EventCount, false, out CurrentlyChannel2, true);
                         break;
-                    case "Bullet-IQ Gen 1":
+                    case Constants.TalredexDevices.BulletIq_v1:
                         eventDescription = Utilities.GetEventDescription(DualChannel, EventCount, false, out CurrentlyChannel2, false);
                         break;
                     default:

@@ -464,7 +464,7 @@ namespace RenveTia
                 lv.ParentPanel.BackColor = Constants.LightPanelBackgroundColor;
                 lv.SubHeaderLink.ForeColor = Constants.LightTalredexLvSubHeaderLinkColor;
                 lv.SubHeaderLink.LinkColor = Constants.LightTalredexLvSubHeaderLinkColor;
-                lv.SubHeaderColor = Constants.LightTalredexLvSubHeaderForColor;
+                lv.SubHeaderColor = Constants.LightTalredexLvSubHeaderForeColor;
                 lv.SubHeaderLink.ActiveLinkColor = Constants.LightTalredexLvSubHeaderLinkColor;
                 lv.SubHeaderLink.VisitedLinkColor = Constants.LightTalredexLvSubHeaderLinkColor;
                 lv.HeaderColor = Constants.LightPanelLabelForeColor;

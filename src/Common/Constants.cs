@@ -79,7 +79,7 @@ namespace RenveTia.Common
         public static readonly Color LightCopyrightForeColor = Color.White;
         public static readonly Color LightMainPanelHeadingTitleForeColor = Color.FromArgb(92, 220, 92);
         public static readonly Color LightTalredexLvSubHeaderLinkColor = Color.FromArgb(27, 126, 27);
-        public static readonly Color LightTalredexLvSubHeaderForColor = Color.FromArgb(80, 80, 80);
+        public static readonly Color LightTalredexLvSubHeaderForeColor = Color.FromArgb(80, 80, 80);
         public static readonly Color LightTalredexLviBackgroundColor = Color.FromArgb(230, 230, 230);
         public static readonly Color LightSetupWizardBackgroundColor = Color.FromArgb(80, 117, 149);
         public static readonly Color LightResultsBackgroundColor = Color.FromArgb(245, 245, 245);

@@ -279,12 +279,12 @@ namespace RenveTia.Common
 
         public static IPointList GetPointListSubset(IPointList originalList, int startIndex, int endIndex)
         {
-            if (!(originalList is PointPairList originalListAscast))
+            if (!(originalList is PointPairList originalPointPairList))
             {
                 throw new InvalidCastException("IPointList must be a PointPairList to extract a subset.");
             }
 
-            if (startIndex < 0 || endIndex >= originalListAscast.Count || startIndex > endIndex)
+            if (startIndex < 0 || endIndex >= originalPointPairList.Count || startIndex > endIndex)
             {
                 throw new ArgumentOutOfRangeException("Invalid index range.");
             }
@@ -292,7 +292,7 @@ namespace RenveTia.Common
             PointPairList subsetList = new PointPairList();
             for (int i = startIndex; i <= endIndex; i++)
             {
-                subsetList.Add(originalListAscast[i]);
+                subsetList.Add(originalPointPairList[i]);
             }
 
             return subsetList;

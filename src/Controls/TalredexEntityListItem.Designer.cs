@@ -157,7 +157,7 @@ namespace RenveTia.Controls
             this.Margin = new System.Windows.Forms.Padding(0, 6, 0, 6);
             this.Name = "TalredexEntityListItem";
             this.Size = new System.Drawing.Size(723, 80);
-            this.Load += new System.EventHandler(this.AdpEntityListItem_Load);
+            this.Load += new System.EventHandler(this.TalredexEntityListItem_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pbIcon)).EndInit();
             this.pnlEntityLiRight.ResumeLayout(false);
             this.pnlEntityLiLeft.ResumeLayout(false);

@@ -71,12 +71,12 @@ namespace RenveTia.Controls
 
         [Browsable(true)]
         [Category("Action")]
-        [Description("Invoked when user clicks edit button on AdpEntityListItem user control")]
+        [Description("Invoked when user clicks edit button on TalredexEntityListItem user control")]
         public event EventHandler EditEntityClick;
 
         [Browsable(true)]
         [Category("Action")]
-        [Description("Invoked when user clicks delete button on AdpEntityListItem user control")]
+        [Description("Invoked when user clicks delete button on TalredexEntityListItem user control")]
         public event EventHandler DeleteEntityClick;
 
         public TalredexEntityListItem()
@@ -85,7 +85,7 @@ namespace RenveTia.Controls
             BackColor = BackgroundColor;
         }
 
-        private void AdpEntityListItem_Load(object sender, EventArgs e)
+        private void TalredexEntityListItem_Load(object sender, EventArgs e)
         {
             switch (Icon)
             {

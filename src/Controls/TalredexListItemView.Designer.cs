@@ -52,7 +52,7 @@ namespace RenveTia.Controls
             this.lblAddNewLink.TabStop = true;
             this.lblAddNewLink.Text = "+ Add New";
             this.lblAddNewLink.VisitedLinkColor = System.Drawing.Color.FromArgb(103, 185, 96);
-            this.lblAddNewLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblSubHdrLink_LinkClicked);
+            this.lblAddNewLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblAddNewLink_LinkClicked);
             // 
             // lblSubHdr
             // 
@@ -100,7 +100,7 @@ namespace RenveTia.Controls
             this.Controls.Add(this.pnl_View);
             this.Name = "TalredexListItemView";
             this.Size = new System.Drawing.Size(670, 521);
-            this.Load += new System.EventHandler(this.AdpListView_Load);
+            this.Load += new System.EventHandler(this.TalredexListItemView_Load);
             this.pnl_View.ResumeLayout(false);
             this.pnl_View.PerformLayout();
             this.ResumeLayout(false);

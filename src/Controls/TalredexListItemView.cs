@@ -106,7 +106,7 @@ namespace RenveTia.Controls
             InitializeComponent();
         }
 
-        private void AdpListView_Load(object sender, EventArgs e)
+        private void TalredexListItemView_Load(object sender, EventArgs e)
         {
             lblHdr.ForeColor = HeaderColor;
             lblSubHdr.ForeColor = SubHeaderColor;
@@ -134,7 +134,7 @@ namespace RenveTia.Controls
                     break;
             }
         }
-        private void lblSubHdrLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lblAddNewLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             AddNewClick?.Invoke(this, e);
         }
