@@ -141,9 +141,9 @@ namespace RenveTia
                                 nudFirearms_AddUpdate_Channel1BarrelOuterDiameter.Value = Convert.ToDecimal(selectedFirearm.Channel1BarrelOuterDiameter);
                                 nudFirearms_AddUpdate_Channel2BarrelInnerDiameter.Value = Convert.ToDecimal(selectedFirearm.Channel2BarrelInnerDiameter);
                                 nudFirearms_AddUpdate_Channel2BarrelOuterDiameter.Value = Convert.ToDecimal(selectedFirearm.Channel2BarrelOuterDiameter);
-                                nudFirearms_AddUpdate_BarrelElasticModulus.Minimum = 29000000;
-                                nudFirearms_AddUpdate_BarrelElasticModulus.Maximum = 30500000;
-                                nudFirearms_AddUpdate_BarrelElasticModulus.Value = selectedFirearm.BarrelElasticModulus == 0 ? 29500000 : Convert.ToDecimal(selectedFirearm.BarrelElasticModulus);
+                                nudFirearms_AddUpdate_BarrelElasticModulus.Minimum = Constants.ElasticModulusOfBarrelSteel_Min;
+                                nudFirearms_AddUpdate_BarrelElasticModulus.Maximum = Constants.ElasticModulusOfBarrelSteel_Max;
+                                nudFirearms_AddUpdate_BarrelElasticModulus.Value = selectedFirearm.BarrelElasticModulus == 0 ? Constants.ElasticModulusOfBarrelSteel_Average : Convert.ToDecimal(selectedFirearm.BarrelElasticModulus);
                                 nudFirearms_AddUpdate_GageFactor.Value = Convert.ToDecimal(selectedFirearm.GageFactor);
                                 nudFirearms_AddUpdate_TrustedRoundPeakPressure.Value = Convert.ToDecimal(selectedFirearm.SRPP);
                                 nudFirearms_AddUpdate_UncorrectedObservedPeakPressure.Value = Convert.ToDecimal(selectedFirearm.BUOPP);
@@ -171,7 +171,7 @@ namespace RenveTia
                                 txtBullet_AddUpdate_Size.Text = selectedBullet.Size;
                                 txtBullet_AddUpdate_Brand.Text = selectedBullet.Brand;
                                 ddlBullet_AddUpdate_Type.SelectedIndex = ddlBullet_AddUpdate_Type.Items.IndexOf(selectedBullet.Type);
-                                nudBullet_AddUpdate_Weight.Value = Convert.ToDecimal(selectedBullet.Weight);
+                                nudBullet_AddUpdate_Weight.Value = selectedBullet.Weight;
                                 ddlBullet_AddUpdate_WeightType.SelectedIndex = ddlBullet_AddUpdate_WeightType.FindString(selectedBullet.WeightType.ToString());
                                 if(ddlBullet_AddUpdate_WeightType.SelectedIndex < 0) ddlBullet_AddUpdate_WeightType.SelectedIndex = 0;
                                 nudBullet_AddUpdate_Velocity.Value = Convert.ToDecimal(selectedBullet.Velocity);
@@ -541,11 +541,11 @@ namespace RenveTia
                 // repeated shrinking would become too small for display
                 if(ctrl.Name == "btnCopyright" || ctrl.Name == "btnViewLicense" || ctrl.Name == "btnAppVersion")
                 {
-                    ctrl.Font = new Font("Segoe UI", 8F);
+                    ctrl.Font = new Font(FontFamily, 8F);
                 }
                 else
                 {
-                    ctrl.Font = new Font("Segoe UI", ctrl.Font.Size - emSizeSmaller);
+                    ctrl.Font = new Font(FontFamily, ctrl.Font.Size - emSizeSmaller);
                 }
             }
         }

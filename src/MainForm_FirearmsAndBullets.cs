@@ -174,9 +174,9 @@ namespace RenveTia
                 nudFirearms_AddUpdate_Channel1BarrelOuterDiameter.Value = 0.00M;
                 nudFirearms_AddUpdate_Channel2BarrelInnerDiameter.Value = 0.00M;
                 nudFirearms_AddUpdate_Channel2BarrelOuterDiameter.Value = 0.00M;
-                nudFirearms_AddUpdate_BarrelElasticModulus.Minimum = 29_000_000;
-                nudFirearms_AddUpdate_BarrelElasticModulus.Maximum = 30_500_000;
-                nudFirearms_AddUpdate_BarrelElasticModulus.Value = 29_500_000;
+                nudFirearms_AddUpdate_BarrelElasticModulus.Minimum = Constants.ElasticModulusOfBarrelSteel_Min;
+                nudFirearms_AddUpdate_BarrelElasticModulus.Maximum = Constants.ElasticModulusOfBarrelSteel_Max;
+                nudFirearms_AddUpdate_BarrelElasticModulus.Value = Constants.ElasticModulusOfBarrelSteel_Average;
                 nudFirearms_AddUpdate_GageFactor.Value = 0.00M;
                 nudFirearms_AddUpdate_TrustedRoundPeakPressure.Value = 0.00M;
                 nudFirearms_AddUpdate_UncorrectedObservedPeakPressure.Value = 0.00M;
@@ -356,7 +356,7 @@ namespace RenveTia
                 nudFirearms_AddUpdate_Channel1BarrelOuterDiameter.Value = 0.00M;
                 nudFirearms_AddUpdate_Channel2BarrelInnerDiameter.Value = 0.00M;
                 nudFirearms_AddUpdate_Channel2BarrelOuterDiameter.Value = 0.00M;
-                nudFirearms_AddUpdate_BarrelElasticModulus.Value = 29_500_000;
+                nudFirearms_AddUpdate_BarrelElasticModulus.Value = Constants.ElasticModulusOfBarrelSteel_Average;
                 nudFirearms_AddUpdate_GageFactor.Value = 0.00M;
                 nudFirearms_AddUpdate_TrustedRoundPeakPressure.Value = 0.00M;
                 nudFirearms_AddUpdate_UncorrectedObservedPeakPressure.Value = 0.00M;
@@ -460,13 +460,13 @@ namespace RenveTia
             switch (ddlBullet_AddUpdate_CartridgeMaterial.SelectedItem as String)
             {
                 case "Aluminum":
-                    txtBullet_AddUpdate_ElasticModulusOfCartridgeMaterial.Text = 10_500_000.ToString();
+                    txtBullet_AddUpdate_ElasticModulusOfCartridgeMaterial.Text = Constants.ElasticModulusOfCartridge_Aluminum.ToString();
                     break;
                 case "Brass":
-                    txtBullet_AddUpdate_ElasticModulusOfCartridgeMaterial.Text = 16_000_000.ToString();
+                    txtBullet_AddUpdate_ElasticModulusOfCartridgeMaterial.Text = Constants.ElasticModulusOfCartridge_Brass.ToString();
                     break;
                 case "Steel":
-                    txtBullet_AddUpdate_ElasticModulusOfCartridgeMaterial.Text = 29_500_000.ToString();
+                    txtBullet_AddUpdate_ElasticModulusOfCartridgeMaterial.Text = Constants.ElasticModulusOfCartridge_Steel.ToString();
                     break;
                 default:
                     txtBullet_AddUpdate_ElasticModulusOfCartridgeMaterial.Text = String.Empty;
@@ -618,7 +618,7 @@ namespace RenveTia
                             UserData.Bullets[intIndex].Size = txtBullet_AddUpdate_Size.Text.Trim();
                             UserData.Bullets[intIndex].Brand = txtBullet_AddUpdate_Brand.Text.Trim();
                             UserData.Bullets[intIndex].Type = ddlBullet_AddUpdate_Type.SelectedItem != null ? ddlBullet_AddUpdate_Type.SelectedItem.ToString() : String.Empty;
-                            UserData.Bullets[intIndex].Weight = Convert.ToDecimal(nudBullet_AddUpdate_Weight.Value);
+                            UserData.Bullets[intIndex].Weight = nudBullet_AddUpdate_Weight.Value;
                             UserData.Bullets[intIndex].WeightType = (BulletWeightType)Enum.Parse(typeof(BulletWeightType), ddlBullet_AddUpdate_WeightType.SelectedItem.ToString(), true);
                             UserData.Bullets[intIndex].Velocity = Convert.ToUInt32(nudBullet_AddUpdate_Velocity.Value);
                             UserData.Bullets[intIndex].CartridgeMaterial = (CartridgeMaterial)Enum.Parse(typeof(CartridgeMaterial), ddlBullet_AddUpdate_CartridgeMaterial.SelectedItem.ToString(), true);
@@ -645,7 +645,7 @@ namespace RenveTia
                                 Size = txtBullet_AddUpdate_Size.Text.Trim(),
                                 Brand = txtBullet_AddUpdate_Brand.Text.Trim(),
                                 Type = ddlBullet_AddUpdate_Type.SelectedItem != null ? ddlBullet_AddUpdate_Type.SelectedItem.ToString() : String.Empty,
-                                Weight = Convert.ToDecimal(nudBullet_AddUpdate_Weight.Value),
+                                Weight = nudBullet_AddUpdate_Weight.Value,
                                 WeightType = (BulletWeightType)Enum.Parse(typeof(BulletWeightType), ddlBullet_AddUpdate_WeightType.SelectedItem.ToString(), true),
                                 Velocity = Convert.ToUInt32(nudBullet_AddUpdate_Velocity.Value),
                                 CartridgeMaterial = (CartridgeMaterial)Enum.Parse(typeof(CartridgeMaterial), ddlBullet_AddUpdate_CartridgeMaterial.SelectedItem.ToString(), true),

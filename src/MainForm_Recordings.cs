@@ -339,7 +339,7 @@ namespace RenveTia
                 lblRecordingId.Text = string.Empty;
 
                 // Initialize default line thicknesses settings to same as the Recordings.settings defaults
-                nudLineThickness.Value = (decimal)Constants.GraphLineWidth;
+                nudLineThickness.Value = Constants.GraphLineWidth;
 
                 // Hide finish recording until they start recording
                 btnFinishRecording.Visible = false;

@@ -302,7 +302,7 @@ namespace RenveTia
                         }
 
                         XCount++;
-                        XScroll = Math.Round(XScroll += CurrentDeviceSampleDeltaT, CurrentDeviceSampleDeltaTDecimalCount);
+                        XScroll = Math.Round(XScroll + CurrentDeviceSampleDeltaT, CurrentDeviceSampleDeltaTDecimalCount);
                     }
                 }
                 catch (Exception ex)
@@ -357,7 +357,7 @@ namespace RenveTia
         {
             try
             {
-                var minMaxX = Convert.ToDouble(this.CurrentDeviceSampleDeltaT * this.CurrentDeviceMaxDatapointsPerEvent);
+                var minMaxX = this.CurrentDeviceSampleDeltaT * this.CurrentDeviceMaxDatapointsPerEvent;
 
                 // Dynamically set the Y axis name based on the switch
                 switch (deviceType)
@@ -484,7 +484,7 @@ namespace RenveTia
                 zgSerialDataGraph.GraphPane.Title.Text = _lastDeviceConnected + " | " + (ddlRecordingSetupFirearm.Enabled && ddlRecordingSetupBullet.Enabled ? ddlRecordingSetupFirearm.Text + " | " + ddlRecordingSetupBullet.Text : "New Recording");
                 XCount = 0;
                 XScroll = 0;
-                this.ColorIndex = ColorIndex == Constants.ColorWheel.Count - 1 ? 0 : ColorIndex += 1; // Proceed in the color wheel but go back to the beginning if we reached the end.
+                this.ColorIndex = ColorIndex == Constants.ColorWheel.Count - 1 ? 0 : ColorIndex + 1; // Proceed in the color wheel but go back to the beginning if we reached the end.
                 return true;
             }
             catch (Exception ex)
@@ -510,10 +510,10 @@ namespace RenveTia
                 SensorDataPointList = new PointPairList(curveData.X, curveData.Y);
 
                 var myCurve = zgSerialDataGraph.GraphPane.AddCurve($"{eventType} {eventDescription}", SensorDataPointList, Constants.ColorWheel[ColorIndex], SymbolType.None);
-                myCurve.Line.Width = (float)Constants.GraphLineWidth;
+                myCurve.Line.Width = Constants.GraphLineWidth;
                 myCurve.Line.IsOptimizedDraw = false; // Draw each point even if it's not visible
                 myCurve.Line.IsSmooth = false;
-                this.ColorIndex = ColorIndex == Constants.ColorWheel.Count - 1 ? 0 : ColorIndex += 1; // Proceed in the color wheel but go back to the beginning if we reached the end.
+                this.ColorIndex = ColorIndex == Constants.ColorWheel.Count - 1 ? 0 : ColorIndex + 1; // Proceed in the color wheel but go back to the beginning if we reached the end.
             }
             catch (Exception ex)
             {
@@ -647,7 +647,7 @@ namespace RenveTia
             {
                 if (Control.ModifierKeys.HasFlag(Keys.Control))
                 {
-                    cmsAppVersionMenu.Show(btnAppVersion, new Point(btnAppVersion.Width - btnAppVersion.Width, btnAppVersion.Height));
+                    cmsAppVersionMenu.Show(btnAppVersion, new Point(0, btnAppVersion.Height));
                 }
             }
             catch (Exception ex)
@@ -742,20 +742,17 @@ namespace RenveTia
 
         protected void AddNewBullets_SubLinkClicked(object sender, EventArgs e)
         {
-            var targetControl = this.apdlvBullets_View.AddNewLink;
-            this.ShowAddBullet(targetControl, false);
+            this.ShowAddBullet(this.apdlvBullets_View.AddNewLink, false);
         }
 
         protected void AddNewFirearm_SubLinkClicked(object sender, EventArgs e)
         {
-            var targetControl = this.apdlvFirearm_View.AddNewLink;
-            this.ShowAddFirearm(targetControl, false);
+            this.ShowAddFirearm(this.apdlvFirearm_View.AddNewLink, false);
         }
 
         protected void AddNewRecording_SubLinkClicked(object sender, EventArgs e)
         {
-            var targetControl = this.apdlvRecording_View.AddNewLink;
-            this.ShowAddRecording(targetControl, false);
+            this.ShowAddRecording(this.apdlvRecording_View.AddNewLink, false);
         }
         #endregion
     }

@@ -58,7 +58,7 @@ namespace RenveTia
                 dlg.FilterIndex = 0;
                 dlg.RestoreDirectory = false;
                 dlg.InitialDirectory = !string.IsNullOrWhiteSpace(txtSettings_UserDataFileLocation.Text) ? Directory.GetParent(txtSettings_UserDataFileLocation.Text).FullName : Directory.GetParent(DataFileHelper.DefaultUserDataFilePath()).FullName;
-                dlg.FileName = !string.IsNullOrWhiteSpace(txtSettings_UserDataFileLocation.Text) ? new FileInfo(txtSettings_UserDataFileLocation.Text.Trim()).Name.Replace(".apdr", string.Empty) : string.Empty;
+                dlg.FileName = !string.IsNullOrWhiteSpace(txtSettings_UserDataFileLocation.Text) ? new FileInfo(txtSettings_UserDataFileLocation.Text.Trim()).Name.Replace(Constants.DataFileExtension, string.Empty) : string.Empty;
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     txtSettings_UserDataFileLocation.Text = dlg.FileName;

@@ -151,7 +151,7 @@ namespace RenveTia.Common
 
         public static bool IsElasticModulusValid_BarrelSteel(int eb)
         {
-            return (decimal)eb >= ElasticModulusOfBarrelSteel_Min && (decimal)eb <= ElasticModulusOfBarrelSteel_Max;
+            return eb >= ElasticModulusOfBarrelSteel_Min && eb <= ElasticModulusOfBarrelSteel_Max;
         }
 
         public static bool IsEligibleForBulletIqV1Recording(Firearm f, Bullet b)
@@ -167,8 +167,6 @@ namespace RenveTia.Common
 
         public static string GetListOfMissingPropertiesForBulletIqV1Recording(Firearm f, Bullet b, string deviceName)
         {
-            var resultString = string.Empty;
-
             var sb = new System.Text.StringBuilder();
             sb.AppendLine("The following properties on your selected firearm and bullet are missing values and are required for recording with the " + deviceName + ":" + Environment.NewLine + Environment.NewLine);
 
@@ -209,9 +207,7 @@ namespace RenveTia.Common
                 sb.AppendLine("Bullet -    Elastic Modulus of Cartridge Material");
             }
 
-            resultString = sb.ToString();
-
-            return resultString;
+            return sb.ToString();
         }
 
         public static bool CanCalculateCorrectionFactor(Firearm firearm)
@@ -232,28 +228,26 @@ namespace RenveTia.Common
         public static string GetEventDescription(bool dualChannel, int eventNumber, bool isIndexVsCount, out bool currentlyChannel2, bool isRedisplay = false)
         {
             string returnValue;
-            bool tempResult;
             int currentEvent = (eventNumber + (isIndexVsCount ? 2 : 1)) / 2;
             if (dualChannel)
             {
                 if (Utilities.IsDivisibleBy(eventNumber + (isIndexVsCount ? 1 : 0), 2))
                 {
                     returnValue = string.Format("{0}b", currentEvent);
-                    tempResult = true;
+                    currentlyChannel2 = true;
                 }
                 else
                 {
                     returnValue = string.Format("{0}a", currentEvent);
-                    tempResult = false;
+                    currentlyChannel2 = false;
                 }
             }
             else
             {
                 returnValue = isRedisplay ? string.Format("{0}a", eventNumber + (isIndexVsCount ? 1 : 0)) : string.Format("{0}a", currentEvent + (isIndexVsCount ? 1 : 0));
-                tempResult = false;
+                currentlyChannel2 = false;
             }
 
-            currentlyChannel2 = tempResult;
             return returnValue;
         }
 
