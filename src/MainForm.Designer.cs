@@ -1,22 +1,6 @@
-using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.IO.Ports;
-using System.Management;
 using System.Windows.Forms;
-using RenveTia.Common;
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel;
-using System.IO;
-using System.Net.Http;
-using Amazon;
 using RenveTia.Controls;
-using Amazon.S3.Model;
-using Amazon.S3;
-using Newtonsoft.Json;
-using System.Security.Cryptography;
-using System.IO.Compression;
-using RenveTia.Models;
 
 namespace RenveTia
 {

@@ -1,16 +1,4 @@
-using System.Data.SqlClient;
-using System.Security.AccessControl;
-using System.Security.Principal;
 using System.Windows.Forms;
-using ZedGraph;
-using System.Drawing.Text;
-using RenveTia.Models;
-using RenveTia.Common;
-using RenveTia.Controls;
-using static RenveTia.Common.Enums;
-using System.IO.Ports;
-using System.Management;
-using Amazon.Runtime.Internal;
 
 namespace RenveTia
 {

@@ -1,17 +1,11 @@
-using Amazon.Runtime.Internal;
 using RenveTia.Common;
 using static RenveTia.Common.Enums;
 using RenveTia.Controls;
 using RenveTia.Models;
 using System;
-using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
-using System.IO.Ports;
 using System.Linq;
-using System.Management;
 using System.Windows.Forms;
-using ZedGraph;
 
 namespace RenveTia
 {

@@ -6,23 +6,6 @@ using System.Windows.Forms;
 using RenveTia.Common;
 using static RenveTia.Common.Enums;
 using RenveTia.Models;
-using System.Drawing;
-using System.Diagnostics;
-using System.Management;
-using System.Data;
-using ZedGraph;
-using RenveTia.Properties;
-using System.Security.Principal;
-using Amazon.S3;
-using Amazon.Runtime;
-using Amazon;
-using System.Net.Sockets;
-using Newtonsoft.Json;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.IO.Ports;
-using System.IO.Compression;
-using System.Diagnostics.Eventing.Reader;
 
 namespace RenveTia
 {

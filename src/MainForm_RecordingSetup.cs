@@ -3,9 +3,7 @@ using RenveTia.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
-using System.IO.Compression;
 using System.IO.Ports;
 using System.Linq;
 using System.Management;
@@ -13,7 +11,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using ZedGraph;
 
 namespace RenveTia
 {

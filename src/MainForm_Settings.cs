@@ -3,11 +3,9 @@ using static RenveTia.Common.Enums;
 using RenveTia.Controls;
 using RenveTia.Models;
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using ZedGraph;
 
 namespace RenveTia
 {

@@ -1,12 +1,10 @@
 using RenveTia.Models;
-using RenveTia.Common;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.IO.Compression;
-using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 

@@ -7,7 +7,6 @@ using System.Net;
 using ZedGraph;
 using static RenveTia.Common.Constants;
 using RenveTia.Models;
-using RenveTia.Properties;
 
 namespace RenveTia.Common
 {

@@ -1,4 +1,3 @@
-using RenveTia.Common;
 using static RenveTia.Common.Enums;
 using RenveTia.Models;
 using RenveTia.Properties;

@@ -1,9 +1,6 @@
-using Amazon.Runtime.Internal.Transform;
-using RenveTia.Common;
 using static RenveTia.Common.Enums;
 using System;
 using System.ComponentModel;
-using System.Diagnostics.Eventing.Reader;
 using System.Drawing;
 using System.Windows.Forms;
 
