@@ -15,7 +15,7 @@ namespace RenveTia.Common
         {
             get
             {
-                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "RecoilIQ"); ;
+                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "RecoilIQ");
             }
         }
 
