@@ -287,7 +287,7 @@ namespace RenveTia
                         SensorDataPointList.Add(new PointPair(XScroll, sensorValue));
 
                         // Store temporary curve data for saving on observation etc (not the channel B half that AddNewGraphCurve skips on a single channel bullet event):
-                        if (_lastDeviceConnected != Constants.TalredexDevices.BulletIq_v1 || DualChannel || EventCount % 2 == 1)
+                        if (!IsSkippedSingleChannelBulletEvent)
                         {
                             if (XCount > 0)
                             {
@@ -441,6 +441,11 @@ namespace RenveTia
             }
         }
 
+        /// <summary>
+        /// The channel B half of a single channel bullet event: no curve is added or stored for it.
+        /// </summary>
+        private bool IsSkippedSingleChannelBulletEvent => _lastDeviceConnected == Constants.TalredexDevices.BulletIq_v1 && !DualChannel && EventCount % 2 != 1;
+
         private bool AddNewGraphCurve(bool blnClearExistingCurves = false)
         {
             try
@@ -457,7 +462,7 @@ namespace RenveTia
                 EventCount += 1;
 
                 // Skip 'adding' an empty graph when it's a single channel bullet device type.
-                if (_lastDeviceConnected == Constants.TalredexDevices.BulletIq_v1 && !DualChannel && EventCount % 2 != 1)
+                if (IsSkippedSingleChannelBulletEvent)
                 {
                     XCount = 0;
                     XScroll = 0;
